@@ -1,0 +1,241 @@
+/*
+ * Builds a stock transfer from a sales order and wraps the MelvinixDataLib number pool that hands
+ * out its numbers. CreateIBT reads the customer, reserves a transfer number, saves a
+ * TransfersIBTHeader and then one TransfersIBTLine per order line, and marks the pool number used
+ * only after both saves. clsNumberPool maps its local enums onto the library's enums by name and
+ * passes each call through. Pool calls have a fixed order: CheckPool, then GetNextItemNumber, then
+ * SetAsUsedPoolNumber with the index taken from the value GetNextItemNumber returned.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MelvinixDataLib;
+
+namespace PribeNia.Classes
+{
+
+    public static class clsIBTBranch
+    {
+        /// <summary>
+        /// Copies header totals, notes and order number from orderH, and address, name and VAT
+        /// details from the customer found by CustomerNumber. Any exception inside the using block
+        /// is caught and ignored, so the caller only learns of failure through the returned number.
+        /// </summary>
+        public static string CreateIBT(string ConnectionString, OrderHeader orderH, List<OrderLine> orderLines,
+                                      string CustomerNumber, string RequestingBranchCode, string UserName)
+        {
+            Customer customer = new Customer();
+            string strIBT = string.Empty;
+            int intPoolIndex;
+
+            using (BranchTablesDataContext dc = new BranchTablesDataContext(ConnectionString))
+            {
+                try
+                {
+                    // FirstOrDefault gives null when no customer matches; the first address read
+                    // below then throws and the catch ends the method.
+                    customer = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
+                    clsNumberPool.CheckPool(clsNumberPool.PrefixField.WarehouseTransferPrefix, clsNumberPool.NumberField.WarehouseTransferStart,
+                                            clsNumberPool.NumberType.IWT, ConnectionString);
+                    System.Threading.Thread.Sleep(500);
+                    // The pool value is expected as "number,index". When the lookup fails it is an
+                    // empty string, Split gives a single element, reading the index throws, and
+                    // the method returns an empty string because strIBT was never reassigned.
+                    strIBT = clsNumberPool.GetNextItemNumber(ConnectionString, clsNumberPool.NumberType.IWT);
+                    System.Threading.Thread.Sleep(500);
+
+                    string[] includes = strIBT.Split(',');
+                    strIBT = includes[0].ToString();
+                    // This pool index, not the transfer number, is what SetAsUsedPoolNumber needs
+                    // at the end.
+                    intPoolIndex = Convert.ToInt32(includes[1].ToString());
+
+                    TransfersIBTHeader ibth = new TransfersIBTHeader();
+                    ibth.Address1 = customer.Address1 != null ? customer.Address1 : "";
+                    ibth.Address2 = customer.Address2 != null ? customer.Address2 : "";
+                    ibth.Address3 = customer.Address3 != null ? customer.Address3 : "";
+                    ibth.Address4 = customer.Address4 != null ? customer.Address4 : "";
+                    ibth.AddressCode = customer.AddressCode != null ? customer.AddressCode : "";
+                    ibth.CustomerName = customer.CustomerName != null ? customer.CustomerName : "";
+                    ibth.CustomerNumber = customer.CustomerNumber != null ? customer.CustomerNumber : "";
+                    ibth.Exclusive = orderH.Exclusive;
+                    ibth.IBTDate = DateTime.Now;
+                    ibth.IBTNumber = strIBT;
+                    ibth.Inclusive = orderH.Inclusive;
+                    ibth.Markup = 0;
+                    ibth.MarkupPerc = 0;
+                    ibth.Notes = "";
+                    ibth.OrderNumber = orderH.OrderNumber;
+                    ibth.Processed = false;
+                    ibth.TransactionClosed = true;
+                    ibth.UserName = UserName;
+                    ibth.VAT = orderH.VAT;
+                    // Vatable is nullable here; .Value throws InvalidOperationException when it is
+                    // null, which the catch absorbs.
+                    ibth.Vatable = customer.Vatable.Value;
+                    ibth.TransactionCancelled = false;
+                    ibth.CancelReason = "";
+                    ibth.IsFromTRequest = false;
+                    ibth.RequestBranchCode = RequestingBranchCode;
+                    ibth.BranchGRV = false;
+                    ibth.BranchGRVNumber = "NA";
+                    ibth.IsConsignment = false;
+                    ibth.IsSaved = true;
+                    ibth.Vatable = customer.Vatable.Value;
+                    ibth.VATNumber = customer.VatNumber;
+                    ibth.IsConsignment = false;
+                    ibth.Notes = orderH.Notes;
+
+                    // The header is submitted on its own before any lines are built.
+                    dc.TransfersIBTHeaders.InsertOnSubmit(ibth);
+                    dc.SubmitChanges();
+
+                    List<TransfersIBTLine> lstLines = new List<TransfersIBTLine>();
+
+                    foreach (OrderLine line in orderLines)
+                    {
+                        TransfersIBTLine tLine = new TransfersIBTLine();
+                        tLine.ConsOHAvailable = 0;
+                        tLine.ConsTransQty = 0;
+                        tLine.Description = line.Description;
+                        tLine.IBTNumber = strIBT;
+                        tLine.MarkUpPerc = 0;
+                        // MarkUpTotal and Total both take the order line total; CreatePO later
+                        // divides MarkUpTotal by the transferred quantity to get a per-unit cost.
+                        tLine.MarkUpTotal = Convert.ToDouble(line.Total.Value);
+                        // Records the on-hand quantity reported by InventoryDL for the part at the
+                        // time of the transfer.
+                        tLine.OHAvailable = InventoryDL.GetInventoryOHQty(line.PartNumber);
+                        tLine.OHTransQty = Convert.ToDouble(line.Quantity.Value);
+                        tLine.PartNumber = line.PartNumber;
+                        tLine.SerailNumber = "NA";
+                        tLine.SerialItem = false;
+                        tLine.TAX = line.TAX;
+                        tLine.Total = Convert.ToDouble(line.Total.Value);
+                        tLine.UnitCost = Convert.ToDouble(line.Price.Value);
+                        tLine.Warehouse = line.Warehouse;
+                        tLine.IsAlias = line.IsAlias;
+                        tLine.Colour = line.Colour;
+                        tLine.Size = line.Size;
+                        tLine.AliasItemcode = line.AliasItemcode;
+                        tLine.CreditQty = 0;
+
+                        lstLines.Add(tLine);
+                    }
+
+                    dc.TransfersIBTLines.InsertAllOnSubmit(lstLines);
+                    dc.SubmitChanges();
+
+                    // Reached only when both SubmitChanges calls succeed, so the number is marked
+                    // used only after header and lines are saved.
+                    clsNumberPool.SetAsUsedPoolNumber(intPoolIndex, clsNumberPool.NumberType.IWT, ConnectionString);
+                }
+                catch (Exception) { }
+            }
+
+            // Once the number has been split out of the pool value it is returned even if a later
+            // step threw.
+            return strIBT;
+        }
+
+    }
+
+    /// <summary>
+    /// Thin pass-through to MelvinixDataLib.NumberPool. GetNextItemNumber and CheckPool catch every
+    /// exception, while CancelPoolNumber and SetAsUsedPoolNumber let exceptions reach the caller.
+    /// </summary>
+    public static class clsNumberPool
+    {
+        /// <summary>
+        /// The member names must match the library's enums exactly, because conversion is done by
+        /// name and not by numeric value.
+        /// </summary>
+        public enum PrefixField { OrderNumberPrefix = 1, WarehouseTransferPrefix = 2, TransferRequestNumberPrefix = 3, JobNumberPrefix = 4 }
+        public enum NumberField { OrderNumberStart = 1, WarehouseTransferStart = 2, TransferRequestNumberStart = 3, JobNumberStart = 4 }
+        public enum NumberType { PORDER = 1, IWT = 2, TRANSREQ = 3, JOBCARD = 4 }
+
+        // Convert local enum to MelvinixDataLib enum
+        private static MelvinixDataLib.NumberPool.NumberType PoolType(NumberType t)
+        {
+            // Enum.Parse on the member name throws ArgumentException if the library enum has no
+            // member of that name.
+            return (MelvinixDataLib.NumberPool.NumberType)Enum.Parse(
+                typeof(MelvinixDataLib.NumberPool.NumberType), t.ToString());
+        }
+
+        /// <summary>
+        /// Returns an empty string instead of throwing, so callers that split the result must cope
+        /// with a missing index.
+        /// </summary>
+        public static string GetNextItemNumber(string ConnectionString, NumberType ThisNumberType)
+        {
+            try
+            {
+                return MelvinixDataLib.NumberPool.GetNextItemNumber(PoolType(ThisNumberType), ConnectionString);
+            }
+            catch (Exception) { return ""; }
+        }
+
+        public static void CheckPool(PrefixField ThisPrefixField, NumberField ThisNumberField, NumberType ThisNumberType, string strConnString)
+        {
+            try
+            {
+                MelvinixDataLib.NumberPool.CheckPool(
+                    (MelvinixDataLib.NumberPool.PrefixField)Enum.Parse(typeof(MelvinixDataLib.NumberPool.PrefixField), ThisPrefixField.ToString()),
+                    (MelvinixDataLib.NumberPool.NumberField)Enum.Parse(typeof(MelvinixDataLib.NumberPool.NumberField), ThisNumberField.ToString()),
+                    PoolType(ThisNumberType),
+                    strConnString);
+            }
+            catch (Exception) { }
+        }
+
+        public static void CancelPoolNumber(string InvNumber, int ThisField, NumberType ThisNumberType, string strConnString)
+        {
+            MelvinixDataLib.NumberPool.CancelPoolNumber(InvNumber, ThisField, PoolType(ThisNumberType), strConnString);
+        }
+
+        public static void SetAsUsedPoolNumber(int ThisField, NumberType ThisNumberType, string strConnString)
+        {
+            MelvinixDataLib.NumberPool.SetAsUsedPoolNumber(ThisField, PoolType(ThisNumberType), strConnString);
+        }
+
+        /// <summary>
+        /// Returns "index;value" for the first smallest value, because a tie does not pass the
+        /// strict less-than test. FindMin(5, 2, 2) gives "1;2"; no arguments give "0;2147483647".
+        /// </summary>
+        public static string FindMin(params int[] values)
+        {
+            int minValue = int.MaxValue;
+            int index = 0;
+            int min_index = 0;
+            foreach (int value in values)
+            {
+                if (value < minValue)
+                {
+                    minValue = value;
+                    min_index = index;
+                }
+                index++;
+            }
+            return min_index.ToString() + ";" + minValue.ToString();
+        }
+
+        /// <summary>
+        /// Removes every non-digit character: "A-12B3" gives "123". A string with no digits gives
+        /// an empty string, while null makes Regex.Replace throw ArgumentNullException and the
+        /// method returns "0".
+        /// </summary>
+        public static string CleanNumber(string strNumber)
+        {
+            string strReturn = "0";
+            try
+            {
+                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"[^\d]");
+                strReturn = regex.Replace(strNumber, "");
+            }
+            catch (Exception) { }
+
+            return strReturn;
+        }
+    }
+}
