@@ -5,6 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using MelvinixDataLib;
+using MelvinixTransfers;
 
 namespace PribeNia
 {

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Configuration;
 using System.Data.SqlClient;
-using MelvinixCommon.ERCSETReserveStock;
 using System.Net;
 using melvinix.Classes;
 using System.Data.Linq;
@@ -302,10 +301,10 @@ namespace PribeNia
                 else if (BranchConn.DNSUrl != string.Empty)
                 {
                     IPAddress ip = null;
-                    if (MelvinixDataLib.NETDNS.GetResolvedConnecionIPAddress(BranchConn.DNSUrl, ref ip))
+                    if (melvinix.Classes.NETDNS.GetResolvedConnecionIPAddress(BranchConn.DNSUrl, ref ip))
                     {
                         // When the DNS name fails to resolve, ret stays empty.
-                        ret = MelvinixDataLib.NETDNS.BuildConnectionString(BranchConn.ConnectionString, ip);
+                        ret = clsBranches.BuildConnectionString(BranchConn.ConnectionString, ip);
                     }
                 }
                 else
@@ -319,9 +318,9 @@ namespace PribeNia
                 if (BranchConn.DNSUrl != string.Empty)
                 {
                     IPAddress ip = null;
-                    if (MelvinixDataLib.NETDNS.GetResolvedConnecionIPAddress(BranchConn.DNSUrl, ref ip))
+                    if (melvinix.Classes.NETDNS.GetResolvedConnecionIPAddress(BranchConn.DNSUrl, ref ip))
                     {
-                        ret = MelvinixDataLib.NETDNS.BuildConnectionString(BranchConn.ConnectionString, ip);
+                        ret = clsBranches.BuildConnectionString(BranchConn.ConnectionString, ip);
                     }
                 }
                 else
@@ -345,7 +344,7 @@ namespace PribeNia
             string[] arrSplits = serverNamePort.Split(',');
             string serverName = arrSplits[0];
             int serverPort = Convert.ToInt32(arrSplits[1]);
-            return MelvinixDataLib.NETDNS.PingHost(serverName, serverPort);
+            return melvinix.Classes.NETDNS.PingHost(serverName, serverPort);
         }
     }
 }

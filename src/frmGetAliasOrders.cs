@@ -11,7 +11,6 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraReports.UI;
-using MelvinixCommon;
 using MelvinixDataLib;
 using PribeNia.Classes;
 using System;

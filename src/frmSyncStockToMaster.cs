@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using MelvinixDataLib;
 using System.Windows.Forms;
 
 namespace PribeNia

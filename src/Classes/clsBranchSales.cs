@@ -12,17 +12,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelvinixDL.RestClasses;
 using MelvinixDataLib;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib.RepRestClasses;
-using MelvinixShared;
 
 namespace PribeNia.Classes
 {

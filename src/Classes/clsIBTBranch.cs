@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelvinixDataLib;
+using MelvinixTransfers;
 
 namespace PribeNia.Classes
 {
@@ -138,104 +139,5 @@ namespace PribeNia.Classes
             return strIBT;
         }
 
-    }
-
-    /// <summary>
-    /// Thin pass-through to MelvinixDataLib.NumberPool. GetNextItemNumber and CheckPool catch every
-    /// exception, while CancelPoolNumber and SetAsUsedPoolNumber let exceptions reach the caller.
-    /// </summary>
-    public static class clsNumberPool
-    {
-        /// <summary>
-        /// The member names must match the library's enums exactly, because conversion is done by
-        /// name and not by numeric value.
-        /// </summary>
-        public enum PrefixField { OrderNumberPrefix = 1, WarehouseTransferPrefix = 2, TransferRequestNumberPrefix = 3, JobNumberPrefix = 4 }
-        public enum NumberField { OrderNumberStart = 1, WarehouseTransferStart = 2, TransferRequestNumberStart = 3, JobNumberStart = 4 }
-        public enum NumberType { PORDER = 1, IWT = 2, TRANSREQ = 3, JOBCARD = 4 }
-
-        // Convert local enum to MelvinixDataLib enum
-        private static MelvinixDataLib.NumberPool.NumberType PoolType(NumberType t)
-        {
-            // Enum.Parse on the member name throws ArgumentException if the library enum has no
-            // member of that name.
-            return (MelvinixDataLib.NumberPool.NumberType)Enum.Parse(
-                typeof(MelvinixDataLib.NumberPool.NumberType), t.ToString());
-        }
-
-        /// <summary>
-        /// Returns an empty string instead of throwing, so callers that split the result must cope
-        /// with a missing index.
-        /// </summary>
-        public static string GetNextItemNumber(string ConnectionString, NumberType ThisNumberType)
-        {
-            try
-            {
-                return MelvinixDataLib.NumberPool.GetNextItemNumber(PoolType(ThisNumberType), ConnectionString);
-            }
-            catch (Exception) { return ""; }
-        }
-
-        public static void CheckPool(PrefixField ThisPrefixField, NumberField ThisNumberField, NumberType ThisNumberType, string strConnString)
-        {
-            try
-            {
-                MelvinixDataLib.NumberPool.CheckPool(
-                    (MelvinixDataLib.NumberPool.PrefixField)Enum.Parse(typeof(MelvinixDataLib.NumberPool.PrefixField), ThisPrefixField.ToString()),
-                    (MelvinixDataLib.NumberPool.NumberField)Enum.Parse(typeof(MelvinixDataLib.NumberPool.NumberField), ThisNumberField.ToString()),
-                    PoolType(ThisNumberType),
-                    strConnString);
-            }
-            catch (Exception) { }
-        }
-
-        public static void CancelPoolNumber(string InvNumber, int ThisField, NumberType ThisNumberType, string strConnString)
-        {
-            MelvinixDataLib.NumberPool.CancelPoolNumber(InvNumber, ThisField, PoolType(ThisNumberType), strConnString);
-        }
-
-        public static void SetAsUsedPoolNumber(int ThisField, NumberType ThisNumberType, string strConnString)
-        {
-            MelvinixDataLib.NumberPool.SetAsUsedPoolNumber(ThisField, PoolType(ThisNumberType), strConnString);
-        }
-
-        /// <summary>
-        /// Returns "index;value" for the first smallest value, because a tie does not pass the
-        /// strict less-than test. FindMin(5, 2, 2) gives "1;2"; no arguments give "0;2147483647".
-        /// </summary>
-        public static string FindMin(params int[] values)
-        {
-            int minValue = int.MaxValue;
-            int index = 0;
-            int min_index = 0;
-            foreach (int value in values)
-            {
-                if (value < minValue)
-                {
-                    minValue = value;
-                    min_index = index;
-                }
-                index++;
-            }
-            return min_index.ToString() + ";" + minValue.ToString();
-        }
-
-        /// <summary>
-        /// Removes every non-digit character: "A-12B3" gives "123". A string with no digits gives
-        /// an empty string, while null makes Regex.Replace throw ArgumentNullException and the
-        /// method returns "0".
-        /// </summary>
-        public static string CleanNumber(string strNumber)
-        {
-            string strReturn = "0";
-            try
-            {
-                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"[^\d]");
-                strReturn = regex.Replace(strNumber, "");
-            }
-            catch (Exception) { }
-
-            return strReturn;
-        }
     }
 }

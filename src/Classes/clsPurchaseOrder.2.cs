@@ -1,4 +1,5 @@
 using MelvinixTransfers;
+using MelvinixDataLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +12,7 @@ namespace PribeNia.Classes
     /// Builds supplier purchase orders from transfer lines and checks for existing orders or goods
     /// receipts for a transfer.
     /// </summary>
-    public static class clsPurchaseOrder
+    public static partial class clsPurchaseOrder
     {
         /// <summary>
         /// Returns the order number. An error is shown to the user instead of thrown, and the
@@ -149,57 +150,6 @@ namespace PribeNia.Classes
                 }
             }
             return strPOrderNum;
-        }
-
-        /// <summary>
-        /// Checks the supplier's orders for StockList equal to the transfer number, with or without
-        /// an "IBT" prefix. If none is found, it falls back to a goods receipt whose invoice number
-        /// matches.
-        /// </summary>
-        public static bool ISPOCreatedonIBTNumber(string ConnectionString, string SupplierNumber, string IBTNumber,out string PONumber)
-        {
-            bool IsCreated = false;
-            PONumber = string.Empty;
-            using (BranchTablesDataContext thisDC = new BranchTablesDataContext(ConnectionString))
-            {
-                 IsCreated = thisDC.OrderHeaders.Any(x => x.SupplierNumber.Trim() == SupplierNumber.Trim() && (x.StockList.Trim()==IBTNumber.Trim() || x.StockList.Trim() == "IBT" + IBTNumber.Trim()));
-                if (!IsCreated)
-                {
-                    IsCreated = thisDC.GRVHeaders.Any(x => x.SupplierNumber.Trim() == SupplierNumber.Trim() && (x.InvoiceNo.Trim() == IBTNumber.Trim() || x.InvoiceNo.Trim() == "IBT" + IBTNumber.Trim()));
-                    if (IsCreated)
-                    {
-                        GRVHeader thisGRVH = thisDC.GRVHeaders.Where(x => x.SupplierNumber.Trim() == SupplierNumber.Trim() && (x.InvoiceNo.Trim() == IBTNumber.Trim() || x.InvoiceNo.Trim() == "IBT" + IBTNumber.Trim())).FirstOrDefault();
-                        // This writes the bare transfer number onto the receipt's order, so the
-                        // next check finds it in the first query.
-                        thisDC.ExecuteCommand("UPDATE OrderHeader set StockList = {0} WHERE OrderNumber = {1}", IBTNumber.Trim(), thisGRVH.OrderNumber.Trim());
-                        PONumber = thisGRVH.OrderNumber.Trim();
-                    }
-                }
-                else
-                {
-                    OrderHeader thisOrder = thisDC.OrderHeaders.Where(x => x.SupplierNumber.Trim()==SupplierNumber.Trim() && (x.StockList.Trim() == IBTNumber.Trim() || x.StockList.Trim() == "IBT" + IBTNumber.Trim())).FirstOrDefault();
-                    PONumber = thisOrder.OrderNumber;
-                }
-            }
-                return IsCreated;
-        }
-        /// <summary>
-        /// GRVNumber stays "NA" when no goods receipt exists for the order and supplier.
-        /// </summary>
-        public static bool ISGRVCreatedOnIBTNumber(string ConnectionString, string SupplierNumber, string PONumber, out string GRVNumber)
-        {
-            bool IsCreated = false;
-            GRVNumber = "NA";
-            using (BranchTablesDataContext thisDC = new BranchTablesDataContext(ConnectionString))
-            {
-                IsCreated = thisDC.GRVHeaders.Any(x => x.OrderNumber.Trim() == PONumber.Trim() && x.SupplierNumber.Trim() == SupplierNumber.Trim());
-                if (IsCreated)
-                {
-                    GRVHeader thisGRV = thisDC.GRVHeaders.Where(x => x.OrderNumber.Trim() == PONumber.Trim() && x.SupplierNumber.Trim() == SupplierNumber.Trim()).FirstOrDefault();
-                    GRVNumber = thisGRV.GRVNumber.Trim();
-                }
-            }
-            return IsCreated;
         }
     }
 }

@@ -9,6 +9,7 @@
  */
 using DevExpress.XtraEditors;
 using MelvinixDataLib;
+using MelvinixTransfers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +17,7 @@ using static PribeNia.Classes.clsNumberPool;
 
 namespace PribeNia.Classes
 {
-    public static class clsPurchaseOrder
+    public static partial class clsPurchaseOrder
     {
 
         /// <summary>

@@ -1,0 +1,466 @@
+-- Branch database schema (one per branch): the tables the program maps (MelvinixDataLib, MelvinixTransfers, PribeNia.BranchTablesDataContext) and the raw SQL it runs.
+-- Load with: mariadb <dbname> < db/branch.sql
+
+CREATE TABLE Inventory (
+    PartNumber VARCHAR(50) NOT NULL,
+    Description TEXT NULL,
+    Barcode VARCHAR(50) NULL,
+    InventoryGroup VARCHAR(50) NULL,
+    OnOrderQty DOUBLE NOT NULL DEFAULT 0,
+    OnHandQty DOUBLE NOT NULL DEFAULT 0,
+    ReOrderPoint DOUBLE NOT NULL DEFAULT 0,
+    ReOrderQty DOUBLE NOT NULL DEFAULT 0,
+    StandardCost DOUBLE NOT NULL DEFAULT 0,
+    UnitPrice DOUBLE NULL,
+    LastReceivedDate DATETIME NULL,
+    LastSellingDate DATETIME NULL,
+    Location VARCHAR(50) NULL,
+    Active BOOLEAN NOT NULL DEFAULT 0,
+    Supplier VARCHAR(50) NULL,
+    NonStockItem BOOLEAN NOT NULL DEFAULT 0,
+    LastReceivedCost DOUBLE NULL,
+    SpecialPrice DOUBLE NULL,
+    SpecialPriceFromDate DATETIME NOT NULL,
+    SpecialPriceToDate DATETIME NOT NULL,
+    Notes TEXT NULL,
+    LabourItem BOOLEAN NOT NULL DEFAULT 0,
+    Alert TEXT NULL,
+    InventoryType VARCHAR(50) NULL,
+    InventoryCategory VARCHAR(50) NULL,
+    Serialised BOOLEAN NOT NULL DEFAULT 0,
+    Standard BOOLEAN NOT NULL DEFAULT 0,
+    Category VARCHAR(50) NULL,
+    LotSize BOOLEAN NULL,
+    Quantity DOUBLE NOT NULL DEFAULT 0,
+    SetAmt DOUBLE NOT NULL DEFAULT 0,
+    Markup DOUBLE NOT NULL DEFAULT 0,
+    InventoryGroupAlt2 VARCHAR(50) NULL,
+    InventoryGroupAlt3 VARCHAR(50) NULL,
+    AccountCode VARCHAR(50) NULL,
+    AltCode VARCHAR(50) NULL,
+    Unit VARCHAR(30) NULL,
+    Cloth VARCHAR(50) NULL,
+    Sise VARCHAR(50) NULL,
+    Colour VARCHAR(50) NULL,
+    CoreItem BOOLEAN NOT NULL DEFAULT 0,
+    BarcodeImage LONGBLOB NULL,
+    PrintPrice BOOLEAN NOT NULL DEFAULT 0,
+    WholesalePrice DOUBLE NOT NULL DEFAULT 0,
+    Clearance BOOLEAN NULL,
+    Picture LONGBLOB NULL,
+    Imported BOOLEAN NOT NULL DEFAULT 0,
+    InternationalCost DOUBLE NOT NULL DEFAULT 0,
+    ImportDutyPercentage DOUBLE NOT NULL DEFAULT 0,
+    BOM BOOLEAN NOT NULL DEFAULT 0,
+    Metal DOUBLE NOT NULL DEFAULT 0,
+    Wood DOUBLE NOT NULL DEFAULT 0,
+    Other DOUBLE NOT NULL DEFAULT 0,
+    TransportCostPerc DOUBLE NOT NULL DEFAULT 0,
+    Specifications TEXT NULL,
+    LabourTime INT NOT NULL DEFAULT 0,
+    Thumbnail LONGBLOB NULL,
+    IsWholesale BOOLEAN NOT NULL DEFAULT 0,
+    MarkUpPerc DOUBLE NOT NULL DEFAULT 0,
+    Counted BOOLEAN NOT NULL DEFAULT 0,
+    Deleted BOOLEAN NOT NULL DEFAULT 0,
+    PublishWeb BOOLEAN NOT NULL DEFAULT 0,
+    WebPrice DOUBLE NOT NULL DEFAULT 0,
+    WebUploaded BOOLEAN NOT NULL DEFAULT 0,
+    WebActive BOOLEAN NOT NULL DEFAULT 0,
+    LastWebOHQty DOUBLE NOT NULL DEFAULT 0,
+    DateFromWeb DATETIME NULL,
+    DateFromInv DATETIME NULL,
+    Discontinued BOOLEAN NOT NULL DEFAULT 0,
+    CommissionPerc DOUBLE NOT NULL DEFAULT 0,
+    PayComm BOOLEAN NOT NULL DEFAULT 0,
+    CommissionDateFrom DATETIME NULL,
+    CommissionDateTo DATETIME NULL,
+    NotTally BOOLEAN NOT NULL DEFAULT 0,
+    ConsOHQty DOUBLE NOT NULL DEFAULT 0,
+    ConsOOQty DOUBLE NOT NULL DEFAULT 0,
+    TaxType VARCHAR(20) NULL,
+    Units DOUBLE NOT NULL DEFAULT 0,
+    FAAction TEXT NULL,
+    FAType VARCHAR(150) NULL,
+    FACalibreCode INT NULL,
+    FAModel VARCHAR(150) NULL,
+    LastActionDate DATETIME NULL,
+    MasterAction BOOLEAN NOT NULL DEFAULT 0,
+    BarcodeChanged BOOLEAN NOT NULL DEFAULT 0,
+    SellingChanged BOOLEAN NOT NULL DEFAULT 0,
+    ItemcodeChanged BOOLEAN NOT NULL DEFAULT 0,
+    ItemcodeFrom VARCHAR(50) NULL,
+    PRIMARY KEY (PartNumber)
+);
+
+CREATE TABLE InventoryWarehouse (
+    PartNumber VARCHAR(50) NOT NULL,
+    WareHouse VARCHAR(50) NOT NULL,
+    OnHandQty DOUBLE NOT NULL DEFAULT 0,
+    OnOrderQty DOUBLE NOT NULL DEFAULT 0,
+    ConsOHQty DOUBLE NOT NULL DEFAULT 0,
+    LastReceivedCost DOUBLE NOT NULL DEFAULT 0,
+    Location VARCHAR(50) NULL,
+    Active BOOLEAN NOT NULL DEFAULT 0,
+    Deleted BOOLEAN NOT NULL DEFAULT 0,
+    DateOHUpdated DATETIME NULL,
+    PRIMARY KEY (PartNumber, WareHouse)
+);
+
+CREATE TABLE InventoryColour (
+    Itemcode VARCHAR(50) NOT NULL,
+    ColourCode VARCHAR(50) NOT NULL,
+    ColourDesc VARCHAR(100) NULL,
+    PRIMARY KEY (Itemcode, ColourCode)
+);
+
+CREATE TABLE InventorySize (
+    Itemcode VARCHAR(50) NOT NULL,
+    Size VARCHAR(50) NOT NULL,
+    SizeDesc VARCHAR(100) NULL,
+    PRIMARY KEY (Itemcode, Size)
+);
+
+CREATE TABLE InventoryAlias (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    Itemcode VARCHAR(30) NOT NULL DEFAULT '',
+    Colour VARCHAR(50) NOT NULL DEFAULT '',
+    Size VARCHAR(50) NOT NULL DEFAULT '',
+    Alias TEXT NOT NULL DEFAULT '',
+    AliasBarcode VARCHAR(50) NOT NULL DEFAULT '',
+    OnHandQty DOUBLE NOT NULL DEFAULT 0,
+    ConsOnHandQty DOUBLE NOT NULL DEFAULT 0,
+    LastReceivedDate DATETIME NOT NULL,
+    LastSellingDate DATETIME NOT NULL,
+    AltCost DOUBLE NOT NULL DEFAULT 0,
+    AltSelling DOUBLE NOT NULL DEFAULT 0,
+    OnOrderQty DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE InventoryAliasWarehouse (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    Alias VARCHAR(50) NOT NULL DEFAULT '',
+    OnHandQty DOUBLE NOT NULL DEFAULT 0,
+    ConsOnHandQty DOUBLE NOT NULL DEFAULT 0,
+    WareHouse VARCHAR(50) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE InventoryAltNumbers (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    PartNumber VARCHAR(255) NULL,
+    AltBarcode VARCHAR(255) NULL,
+    AltPartNumber VARCHAR(255) NULL
+);
+
+CREATE TABLE Code (
+    CodeType VARCHAR(50) NOT NULL,
+    Code VARCHAR(50) NOT NULL,
+    Active BOOLEAN NOT NULL DEFAULT 0,
+    CodeText VARCHAR(100) NULL,
+    CodeNo1 VARCHAR(50) NULL,
+    CodeNo2 VARCHAR(50) NULL,
+    CodeNo3 VARCHAR(50) NULL,
+    ModDate VARCHAR(30) NULL,
+    CoreListTarget INT NOT NULL DEFAULT 0,
+    LinkGroup VARCHAR(50) NULL,
+    WebLinkID VARCHAR(50) NULL,
+    PRIMARY KEY (CodeType, Code)
+);
+
+CREATE TABLE CodeLinksGT (
+    ID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE CodeLinksTB (
+    ID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE NumberPool (
+    NUMBERTYPE VARCHAR(20) NOT NULL,
+    Num1 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num2 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num3 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num4 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num5 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num6 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num7 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num8 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num9 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num10 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num11 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num12 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num13 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num14 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num15 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num16 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num17 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num18 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num19 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num20 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num21 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num22 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num23 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num24 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num25 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num26 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num27 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num28 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num29 VARCHAR(50) NOT NULL DEFAULT '0',
+    Num30 VARCHAR(50) NOT NULL DEFAULT '0',
+    PRIMARY KEY (NUMBERTYPE)
+);
+
+CREATE TABLE Parameters (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchCode VARCHAR(20) NULL,
+    OrderNumberPrefix VARCHAR(10) NULL,
+    OrderNumberStart INT NOT NULL DEFAULT 0,
+    WarehouseTransferPrefix VARCHAR(10) NULL,
+    WarehouseTransferStart INT NOT NULL DEFAULT 0,
+    TransferRequestNumberPrefix VARCHAR(10) NULL,
+    TransferRequestNumberStart INT NOT NULL DEFAULT 0,
+    JobNumberPrefix VARCHAR(10) NULL,
+    JobNumberStart INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE OrderHeader (
+    OrderNumber VARCHAR(30) NOT NULL,
+    SupplierNumber VARCHAR(30) NULL,
+    SupplierName VARCHAR(100) NULL,
+    AccountNumber VARCHAR(50) NULL,
+    Address1 VARCHAR(100) NULL,
+    Address2 VARCHAR(100) NULL,
+    Address3 VARCHAR(100) NULL,
+    Address4 VARCHAR(100) NULL,
+    AddressCode VARCHAR(20) NULL,
+    User VARCHAR(50) NULL,
+    Type VARCHAR(20) NULL,
+    OrderDate DATETIME NULL,
+    SubTotal DOUBLE NOT NULL DEFAULT 0,
+    Discount DOUBLE NOT NULL DEFAULT 0,
+    Exclusive DOUBLE NOT NULL DEFAULT 0,
+    VAT DOUBLE NOT NULL DEFAULT 0,
+    Inclusive DOUBLE NOT NULL DEFAULT 0,
+    Notes TEXT NULL,
+    GRV BOOLEAN NOT NULL DEFAULT 0,
+    Closed BOOLEAN NOT NULL DEFAULT 0,
+    WarehouseShortName VARCHAR(50) NULL,
+    NoVat BOOLEAN NULL,
+    PPO BOOLEAN NOT NULL DEFAULT 0,
+    EDDate DATETIME NULL,
+    Cancelled BOOLEAN NOT NULL DEFAULT 0,
+    CancelReason TEXT NULL,
+    IsInternational BOOLEAN NOT NULL DEFAULT 0,
+    InternationalCost DOUBLE NOT NULL DEFAULT 0,
+    SCurrency VARCHAR(10) NULL,
+    Completed BOOLEAN NOT NULL DEFAULT 0,
+    ExchRate DOUBLE NOT NULL DEFAULT 0,
+    POPO BOOLEAN NOT NULL DEFAULT 0,
+    GRVCount INT NOT NULL DEFAULT 0,
+    StockList VARCHAR(50) NULL,
+    IsConsignment BOOLEAN NOT NULL DEFAULT 0,
+    UseAddr2 BOOLEAN NOT NULL DEFAULT 0,
+    DiscountPerc DOUBLE NOT NULL DEFAULT 0,
+    InternationalDiscount DOUBLE NOT NULL DEFAULT 0,
+    PRIMARY KEY (OrderNumber)
+);
+
+CREATE TABLE OrderLine (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    OrderNumber VARCHAR(30) NULL,
+    PartNumber VARCHAR(50) NULL,
+    Description TEXT NULL,
+    Quantity DOUBLE NULL,
+    Price DOUBLE NULL,
+    Total DOUBLE NULL,
+    IntPrice DOUBLE NULL,
+    IntTotal DOUBLE NULL,
+    MovementQty DOUBLE NOT NULL DEFAULT 0,
+    Warehouse VARCHAR(50) NULL,
+    GRVComplete BOOLEAN NOT NULL DEFAULT 0,
+    GRVQty DOUBLE NOT NULL DEFAULT 0,
+    InventoryType VARCHAR(50) NULL,
+    BOQty DOUBLE NOT NULL DEFAULT 0,
+    BONumber VARCHAR(30) NULL,
+    TAX DOUBLE NULL,
+    IsAlias BOOLEAN NOT NULL DEFAULT 0,
+    Colour VARCHAR(50) NULL,
+    Size VARCHAR(50) NULL,
+    AliasItemcode VARCHAR(50) NULL,
+    OnHandQty DOUBLE NOT NULL DEFAULT 0,
+    STRatio DOUBLE NOT NULL DEFAULT 0,
+    InvDaysRatio DOUBLE NOT NULL DEFAULT 0,
+    OverStock DOUBLE NOT NULL DEFAULT 0,
+    ROL DOUBLE NOT NULL DEFAULT 0,
+    ROQ DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Supplier (
+    SupplierNumber VARCHAR(30) NOT NULL,
+    SupplierName VARCHAR(100) NULL,
+    Address1 VARCHAR(100) NULL,
+    Address2 VARCHAR(100) NULL,
+    Address3 VARCHAR(100) NULL,
+    Address4 VARCHAR(100) NULL,
+    AddressCode VARCHAR(20) NULL,
+    Vatable BOOLEAN NULL,
+    PRIMARY KEY (SupplierNumber)
+);
+
+CREATE TABLE GRVHeader (
+    GRVNumber VARCHAR(30) NOT NULL,
+    SupplierNumber VARCHAR(30) NULL,
+    InvoiceNo VARCHAR(50) NULL,
+    OrderNumber VARCHAR(30) NULL,
+    PRIMARY KEY (GRVNumber)
+);
+
+CREATE TABLE GRVLine (
+    GLineID INT AUTO_INCREMENT PRIMARY KEY,
+    GRVNumber VARCHAR(30) NULL,
+    PartNumber VARCHAR(50) NULL,
+    Description TEXT NULL,
+    BackOrder BOOLEAN NOT NULL DEFAULT 0,
+    Qty DOUBLE NOT NULL DEFAULT 0,
+    Price DOUBLE NOT NULL DEFAULT 0,
+    Total DOUBLE NOT NULL DEFAULT 0,
+    Warehouse VARCHAR(50) NULL,
+    InventoryType VARCHAR(50) NULL,
+    ShortSupply BOOLEAN NOT NULL DEFAULT 0,
+    NotONotR BOOLEAN NOT NULL DEFAULT 0,
+    BOQty DOUBLE NOT NULL DEFAULT 0,
+    BONumber VARCHAR(30) NULL,
+    Discount DOUBLE NOT NULL DEFAULT 0,
+    DiscountedTotal DOUBLE NOT NULL DEFAULT 0,
+    LastReceivedCost DOUBLE NOT NULL DEFAULT 0,
+    CurrentMarkup DOUBLE NOT NULL DEFAULT 0,
+    CurrentSelling DOUBLE NOT NULL DEFAULT 0,
+    SuggestedRetail DOUBLE NOT NULL DEFAULT 0,
+    IsFromPO BOOLEAN NOT NULL DEFAULT 0,
+    CurrentOnHand DOUBLE NOT NULL DEFAULT 0,
+    TAX DOUBLE NOT NULL DEFAULT 0,
+    IsAlias BOOLEAN NOT NULL DEFAULT 0,
+    Colour VARCHAR(50) NULL,
+    Size VARCHAR(50) NULL,
+    AliasItemcode VARCHAR(50) NULL
+);
+
+CREATE TABLE Customer (
+    CustomerNumber VARCHAR(30) NOT NULL,
+    CustomerName VARCHAR(100) NULL,
+    Address1 VARCHAR(100) NULL,
+    Address2 VARCHAR(100) NULL,
+    Address3 VARCHAR(100) NULL,
+    Address4 VARCHAR(100) NULL,
+    AddressCode VARCHAR(20) NULL,
+    Vatable BOOLEAN NULL,
+    VatNumber VARCHAR(30) NULL,
+    BranchCode VARCHAR(20) NULL,
+    PRIMARY KEY (CustomerNumber)
+);
+
+CREATE TABLE CashUpSR (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchId INT NOT NULL DEFAULT 0,
+    CUDate DATETIME NOT NULL,
+    Completed BOOLEAN NOT NULL DEFAULT 0,
+    ErrorNotes TEXT NULL,
+    Notes TEXT NULL,
+    Expenses DOUBLE NOT NULL DEFAULT 0,
+    AccPayments DOUBLE NOT NULL DEFAULT 0,
+    BankEFT DOUBLE NOT NULL DEFAULT 0,
+    Card DOUBLE NOT NULL DEFAULT 0,
+    Cash DOUBLE NOT NULL DEFAULT 0,
+    FinPayments DOUBLE NOT NULL DEFAULT 0,
+    LoyaltyPaymentsA DOUBLE NOT NULL DEFAULT 0,
+    LoyaltyPaymentsB DOUBLE NOT NULL DEFAULT 0,
+    RefundAndCredit DOUBLE NOT NULL DEFAULT 0,
+    Sales DOUBLE NOT NULL DEFAULT 0,
+    TotalA DOUBLE NOT NULL DEFAULT 0,
+    TotalB DOUBLE NOT NULL DEFAULT 0,
+    Variance DOUBLE NOT NULL DEFAULT 0,
+    VouchersA DOUBLE NOT NULL DEFAULT 0,
+    VouchersB DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE TransferRequestHeader (
+    ID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE TransferRequestLine (
+    ID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE TransfersIBTHeader (
+    IBTNumber VARCHAR(30) NOT NULL,
+    IBTDate DATETIME NULL,
+    CustomerNumber VARCHAR(30) NULL,
+    CustomerName VARCHAR(100) NULL,
+    Address1 VARCHAR(100) NULL,
+    Address2 VARCHAR(100) NULL,
+    Address3 VARCHAR(100) NULL,
+    Address4 VARCHAR(100) NULL,
+    AddressCode VARCHAR(20) NULL,
+    VATNumber VARCHAR(30) NULL,
+    Vatable BOOLEAN NOT NULL DEFAULT 0,
+    Exclusive DOUBLE NOT NULL DEFAULT 0,
+    VAT DOUBLE NOT NULL DEFAULT 0,
+    Inclusive DOUBLE NOT NULL DEFAULT 0,
+    Markup DOUBLE NOT NULL DEFAULT 0,
+    MarkupPerc DOUBLE NOT NULL DEFAULT 0,
+    OrderNumber VARCHAR(30) NULL,
+    Notes TEXT NULL,
+    UserName VARCHAR(50) NULL,
+    Processed BOOLEAN NOT NULL DEFAULT 0,
+    TransactionClosed BOOLEAN NOT NULL DEFAULT 0,
+    TransactionCancelled BOOLEAN NOT NULL DEFAULT 0,
+    CancelReason TEXT NULL,
+    IsFromTRequest BOOLEAN NOT NULL DEFAULT 0,
+    RequestBranchCode VARCHAR(20) NULL,
+    BranchGRV BOOLEAN NOT NULL DEFAULT 0,
+    BranchGRVNumber VARCHAR(30) NULL,
+    IsConsignment BOOLEAN NOT NULL DEFAULT 0,
+    IsSaved BOOLEAN NOT NULL DEFAULT 0,
+    PRIMARY KEY (IBTNumber)
+);
+
+CREATE TABLE TransfersIBTLine (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    IBTNumber VARCHAR(30) NULL,
+    PartNumber VARCHAR(50) NULL,
+    Description TEXT NULL,
+    Warehouse VARCHAR(50) NULL,
+    SerailNumber VARCHAR(50) NULL,
+    SerialItem BOOLEAN NOT NULL DEFAULT 0,
+    OHAvailable DOUBLE NOT NULL DEFAULT 0,
+    OHTransQty DOUBLE NOT NULL DEFAULT 0,
+    ConsOHAvailable DOUBLE NOT NULL DEFAULT 0,
+    ConsTransQty DOUBLE NOT NULL DEFAULT 0,
+    UnitCost DOUBLE NOT NULL DEFAULT 0,
+    Total DOUBLE NOT NULL DEFAULT 0,
+    MarkUpPerc DOUBLE NOT NULL DEFAULT 0,
+    MarkUpTotal DOUBLE NOT NULL DEFAULT 0,
+    TAX DOUBLE NULL,
+    IsAlias BOOLEAN NOT NULL DEFAULT 0,
+    Colour VARCHAR(50) NULL,
+    Size VARCHAR(50) NULL,
+    AliasItemcode VARCHAR(50) NULL,
+    CreditQty DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE TransfersIBTSerialNumber (
+    ID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+
+-- A branch's takings, read by MelvinixDataLib.FinancialDLLinq.GetCashUpSummaryByDateExternal (one row
+-- per amount; TakingType: CashSale, AccPayment, PFPayment, LoyaltyPayment, GiftcardSale, Refund,
+-- PaymentReversal; Tender: Cash, CreditCard, BankTransfer; Amount positive, Refund and
+-- PaymentReversal rows are money paid out).
+CREATE TABLE Takings (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    TakingDate DATETIME NOT NULL,
+    TakingType VARCHAR(20) NOT NULL,
+    Tender VARCHAR(20) NOT NULL,
+    Amount DOUBLE NOT NULL DEFAULT 0
+);

@@ -1,0 +1,108 @@
+-- Group ("inter-branch") database schema: the tables InterBranchDataContext maps (PribeNia.InventoryS,
+-- BranchInventoryS and InterBranchClasses.cs). Load with: mariadb <dbname> < db/group.sql
+
+CREATE TABLE Inventory (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchID INT NOT NULL DEFAULT 0,
+    ItemCode VARCHAR(50) NOT NULL DEFAULT '',
+    Barcode VARCHAR(50) NOT NULL DEFAULT '',
+    Description TEXT NOT NULL DEFAULT '',
+    LRCost DOUBLE NOT NULL DEFAULT 0,
+    Selling DOUBLE NOT NULL DEFAULT 0,
+    WebPrice DOUBLE NOT NULL DEFAULT 0,
+    SerialItem BOOLEAN NOT NULL DEFAULT 0,
+    IsAlias BOOLEAN NOT NULL DEFAULT 0,
+    Supplier VARCHAR(30) NOT NULL DEFAULT '',
+    SupplierAlt VARCHAR(30) NOT NULL DEFAULT '',
+    NonStockItem BOOLEAN NOT NULL DEFAULT 0,
+    Unit VARCHAR(30) NOT NULL DEFAULT '',
+    Units DOUBLE NOT NULL DEFAULT 0,
+    InvGroup TEXT NOT NULL DEFAULT '',
+    InvType TEXT NOT NULL DEFAULT '',
+    InvBrand TEXT NOT NULL DEFAULT '',
+    InvCalibre TEXT NOT NULL DEFAULT '',
+    FAAction TEXT NOT NULL DEFAULT '',
+    FAType VARCHAR(150) NOT NULL DEFAULT '',
+    FACalibreCode INT NOT NULL DEFAULT 0,
+    FAModel VARCHAR(150) NOT NULL DEFAULT '',
+    CreateDate DATETIME NOT NULL,
+    Discountinued BOOLEAN NOT NULL DEFAULT 0,
+    Picture LONGBLOB NULL,
+    PublishWeb BOOLEAN NOT NULL DEFAULT 0,
+    LastActionDate DATETIME NOT NULL
+);
+
+CREATE TABLE BranchInventory (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchID INT NOT NULL DEFAULT 0,
+    ItemCode VARCHAR(50) NOT NULL DEFAULT '',
+    Barcode VARCHAR(50) NOT NULL DEFAULT '',
+    LRCost DOUBLE NOT NULL DEFAULT 0,
+    Selling DOUBLE NOT NULL DEFAULT 0,
+    WebPrice DOUBLE NOT NULL DEFAULT 0,
+    OnOrderQty DOUBLE NOT NULL DEFAULT 0,
+    OnHandQty DOUBLE NOT NULL DEFAULT 0,
+    ReOrderQty DOUBLE NOT NULL DEFAULT 0,
+    Discountinued BOOLEAN NOT NULL DEFAULT 0,
+    CreateDate DATETIME NOT NULL,
+    LastActionDate DATETIME NOT NULL,
+    LastReceivedDate DATETIME NOT NULL,
+    LastSellingDate DATETIME NOT NULL,
+    Expired BOOLEAN NOT NULL DEFAULT 0
+);
+
+CREATE TABLE BranchConnections (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchCode VARCHAR(50) NULL,
+    BranchName VARCHAR(100) NULL,
+    AllowSuggestedOrders BOOLEAN NOT NULL DEFAULT 0,
+    IsMaster BOOLEAN NOT NULL DEFAULT 0,
+    ConnectionString VARCHAR(500) NULL,
+    ConnectionStringLocal VARCHAR(500) NULL,
+    DNSUrl VARCHAR(200) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE BranchCreditors (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchID INT NOT NULL DEFAULT 0,
+    LinkedBranchCode VARCHAR(50) NULL,
+    CreditorsNumber VARCHAR(50) NULL,
+    CreditorsName VARCHAR(100) NULL,
+    IsConsignment BOOLEAN NOT NULL DEFAULT 0
+);
+
+CREATE TABLE BranchInventoryAlias (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    ItemCode VARCHAR(50) NOT NULL DEFAULT '',
+    BranchID INT NOT NULL DEFAULT 0,
+    Alias VARCHAR(50) NULL,
+    Colour VARCHAR(50) NULL,
+    Size VARCHAR(50) NULL,
+    OnHandQty DOUBLE NOT NULL DEFAULT 0,
+    AltCost DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE BranchSales (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchID INT NOT NULL DEFAULT 0,
+    ItemCode VARCHAR(50) NULL,
+    AliasItemcode VARCHAR(50) NULL,
+    InvoiceDate DATETIME NOT NULL,
+    SalesQty DOUBLE NOT NULL DEFAULT 0,
+    Cost DOUBLE NOT NULL DEFAULT 0,
+    Selling DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE BranchCredits (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    BranchID INT NOT NULL DEFAULT 0,
+    ItemCode VARCHAR(50) NULL,
+    AliasItemcode VARCHAR(50) NULL,
+    CreditNoteDate DATETIME NOT NULL,
+    CreditQty DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE BranchDebtor (
+    ID INT AUTO_INCREMENT PRIMARY KEY
+);
+

@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+namespace PribeNia
+{
+    /// <summary>
+    /// The start: opens the screen named by the first argument.
+    ///   PribeNia.exe SyncStockToMaster GRVNumber
+    ///   PribeNia.exe IBTToPO IBTNumber
+    ///   PribeNia.exe GetAliasOrders
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            string screen = args.Length > 0 ? args[0] : "";
+            string number = args.Length > 1 ? args[1] : "";
+            switch (screen)
+            {
+                case "SyncStockToMaster":
+                    frmSyncStockToMaster sync = new frmSyncStockToMaster();
+                    sync.GRVNumber = number;
+                    Application.Run(sync);
+                    return 0;
+                case "IBTToPO":
+                    frmIBTToPO ibt = new frmIBTToPO();
+                    ibt.IBTNumber = number;
+                    Application.Run(ibt);
+                    return 0;
+                case "GetAliasOrders":
+                    Application.Run(new frmGetAliasOrders());
+                    return 0;
+                default:
+                    Console.Error.WriteLine("usage: PribeNia.exe SyncStockToMaster <GRVNumber> | IBTToPO <IBTNumber> | GetAliasOrders");
+                    return 2;
+            }
+        }
+    }
+}
