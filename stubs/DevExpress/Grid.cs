@@ -54,14 +54,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>For tests: the shown rows, each as the texts of its cells in the order of Columns.</summary>
-        public List<string[]> ShownRows()
-        {
-            return Rows.Cast<DataGridViewRow>()
-                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray())
-                .ToList();
-        }
-
         // Format rules: a row whose rule column equals the rule's Value1 gets the rule's back colour.
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
