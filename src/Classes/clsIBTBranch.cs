@@ -1,9 +1,8 @@
 /*
- * Builds a stock transfer from a sales order and wraps the MelvinixDataLib number pool that hands
- * out its numbers. CreateIBT reads the customer, reserves a transfer number, saves a
+ * Builds a stock transfer from a sales order, with its number from the pool (clsNumberPool in
+ * clsNumberPool.cs). CreateIBT reads the customer, reserves a transfer number, saves a
  * TransfersIBTHeader and then one TransfersIBTLine per order line, and marks the pool number used
- * only after both saves. clsNumberPool maps its local enums onto the library's enums by name and
- * passes each call through. Pool calls have a fixed order: CheckPool, then GetNextItemNumber, then
+ * only after both saves. Pool calls have a fixed order: CheckPool, then GetNextItemNumber, then
  * SetAsUsedPoolNumber with the index taken from the value GetNextItemNumber returned.
  */
 using System;
