@@ -53,6 +53,7 @@ class Session
     {
         this.client = client;
         this.maria = maria;
+        client.NoDelay = true;
         net = client.GetStream();
     }
 
@@ -65,18 +66,30 @@ class Session
             while ((msg = Read(out type, out status)) != null)
             {
                 var w = new Tds();
-                if ((status & 0x18) != 0) Reset(w, (status & 0x10) != 0);
-                switch (type)
+                bool loggedIn = true;
+                try
                 {
-                    case PreLogin: PreLoginAnswer(w); break;
-                    case Login7: if (!Login(msg, w)) { Send(w); return; } break;
-                    case SqlBatch: Execute(Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), null, w, false); break;
-                    case Rpc: RpcCall(msg, w); break;
-                    case TransactionManager: TransactionRequest(msg, w); break;
-                    case Attention: w.Done(0xFD, 0x20, 0, 0); break;
-                    default: w.Error(50000, "Unsupported TDS message type " + type); w.Done(0xFD, 2, 0, 0); break;
+                    if ((status & 0x18) != 0) Reset(w, (status & 0x10) != 0);
+                    switch (type)
+                    {
+                        case PreLogin: PreLoginAnswer(w); break;
+                        case Login7: loggedIn = Login(msg, w); break;
+                        case SqlBatch: Execute(Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), null, w, false); break;
+                        case Rpc: RpcCall(msg, w); break;
+                        case TransactionManager: TransactionRequest(msg, w); break;
+                        case Attention: w.Done(0xFD, 0x20, 0, 0); break;
+                        default: throw new InvalidOperationException("Unsupported TDS message type " + type);
+                    }
+                }
+                catch (Exception e) when (!(e is IOException || e is SocketException))
+                {
+                    w = new Tds();
+                    w.Error(50000, e.Message);
+                    w.Done(0xFD, 2, 0, 0);
+                    loggedIn = type != Login7;
                 }
                 Send(w);
+                if (!loggedIn) return;
             }
         }
         catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException) { }
@@ -116,15 +129,16 @@ class Session
     void Send(Tds w)
     {
         byte[] all = w.ToArray();
-        int max = packetSize - 8, id = 1;
-        for (int at = 0; at < all.Length || at == 0; at += max)
+        var packets = new MemoryStream();
+        int at = 0, id = 1;
+        do
         {
-            int n = Math.Min(max, all.Length - at);
-            var h = new byte[] { 4, (byte)(at + n >= all.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 51, (byte)id++, 0 };
-            net.Write(h, 0, 8);
-            net.Write(all, at, n);
-            if (all.Length == 0) break;
-        }
+            int n = Math.Min(packetSize - 8, all.Length - at);
+            packets.Write(new byte[] { 4, (byte)(at + n == all.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 51, (byte)id++, 0 });
+            packets.Write(all, at, n);
+            at += n;
+        } while (at < all.Length);
+        packets.WriteTo(net);
         net.Flush();
     }
 
@@ -241,7 +255,7 @@ class Session
                 }
             }
         }
-        catch (Exception e) when (e is MySqlException || e is OverflowException || e is InvalidCastException)
+        catch (Exception e)
         {
             if (Trace) Console.WriteLine("error: " + e.Message);
             w.Error(e is MySqlException me ? me.Number : 50000, e.Message);
@@ -274,7 +288,7 @@ class Session
             else if (request == 9) Sql("SAVEPOINT " + Name(r.Text(r.U8())));
             else throw new InvalidOperationException("Unsupported transaction request " + request);
         }
-        catch (Exception e) when (e is MySqlException || e is InvalidOperationException)
+        catch (Exception e)
         {
             w.Error(e is MySqlException me ? me.Number : 50000, e.Message);
             failed = true;

@@ -1,9 +1,11 @@
 // Part of the SQL Server stand-in (see Program.cs): writes TDS tokens (Tds) and reads RPC
 // parameter values (TdsReader). MariaDB's column types are sent as these SQL Server types:
 // TINYINT(1)/BOOLEAN -> bit; TINYINT UNSIGNED -> tinyint; TINYINT, SMALLINT -> smallint; INT,
-// MEDIUMINT, BIGINT (and COUNT(*), LAST_INSERT_ID()) -> int; DECIMAL(p,0) computed from no table
-// column (SUM of ints) -> int; other DECIMAL -> decimal; FLOAT -> real; DOUBLE -> float; DATE,
-// DATETIME, TIMESTAMP -> datetime; BLOB, BINARY -> varbinary; text and everything else -> nvarchar.
+// MEDIUMINT -> int; BIGINT, INT UNSIGNED -> bigint from a table column, int when computed
+// (COUNT(*), LAST_INSERT_ID(), CAST AS SIGNED); DECIMAL(p,0) computed (SUM of ints) -> int; other
+// DECIMAL -> decimal; FLOAT -> real; DOUBLE -> float; DATE, DATETIME, TIMESTAMP -> datetime; BLOB,
+// BINARY -> varbinary; text and everything else -> nvarchar. A value that does not fit its type
+// ends the result with an error, as SQL Server's arithmetic overflow does.
 using System;
 using System.Globalization;
 using System.IO;
@@ -60,7 +62,7 @@ class Tds
 
     public void ReturnStatus(int v) { U8(0x79); U32(v); }
 
-    enum T { Bit, Int1, Int2, Int4, Real, Float, Decimal, DateTime, NVarChar, NVarCharMax, VarBinary, VarBinaryMax }
+    enum T { Bit, Int1, Int2, Int4, Int8, Real, Float, Decimal, DateTime, NVarChar, NVarCharMax, VarBinary, VarBinaryMax }
 
     // COLMETADATA, the rows (ROW tokens) and a DONE counting them.
     public void Rows(MySqlDataReader r, int done)
@@ -78,7 +80,8 @@ class Tds
             scales[i] = Math.Min(c.NumericScale ?? 0, precision);
             bool computed = string.IsNullOrEmpty(c.BaseTableName) || string.IsNullOrEmpty(c.BaseColumnName);
             T t = dt == typeof(bool) ? T.Bit : dt == typeof(byte) ? T.Int1 : dt == typeof(sbyte) || dt == typeof(short) ? T.Int2
-                : dt == typeof(int) || dt == typeof(uint) || dt == typeof(long) || dt == typeof(ulong) || dt == typeof(ushort) ? T.Int4
+                : dt == typeof(int) || dt == typeof(ushort) ? T.Int4
+                : dt == typeof(uint) || dt == typeof(long) || dt == typeof(ulong) ? (computed ? T.Int4 : T.Int8)
                 : dt == typeof(decimal) ? (scales[i] == 0 && computed ? T.Int4 : T.Decimal)
                 : dt == typeof(float) ? T.Real : dt == typeof(double) ? T.Float
                 : dt == typeof(DateTime) || dt == typeof(DateOnly) ? T.DateTime
@@ -92,6 +95,7 @@ class Tds
                 case T.Int1: U8(0x26); U8(1); break;
                 case T.Int2: U8(0x26); U8(2); break;
                 case T.Int4: U8(0x26); U8(4); break;
+                case T.Int8: U8(0x26); U8(8); break;
                 case T.Real: U8(0x6D); U8(4); break;
                 case T.Float: U8(0x6D); U8(8); break;
                 case T.Decimal: U8(0x6A); U8(17); U8(precision); U8(scales[i]); break;
@@ -101,39 +105,48 @@ class Tds
                 case T.VarBinary: U8(0xA5); U16(8000); break;
                 case T.VarBinaryMax: U8(0xA5); U16(0xFFFF); break;
             }
-            BText(c.ColumnName ?? "");
+            string name = c.ColumnName ?? "";
+            BText(name.Length > 128 ? name.Substring(0, 128) : name);
         }
         long rows = 0;
         while (r.Read())
         {
+            long mark = ms.Length; // a value that does not fit takes its whole row back: ERROR follows
+            try { Row(r, types, scales); }
+            catch { ms.SetLength(mark); throw; }
             rows++;
-            U8(0xD1);
-            for (int i = 0; i < types.Length; i++)
-            {
-                object v = r.IsDBNull(i) ? null : r.GetValue(i);
-                switch (types[i])
-                {
-                    case T.Bit: if (v == null) U8(0); else { U8(1); U8(Convert.ToBoolean(v) ? 1 : 0); } break;
-                    case T.Int1: if (v == null) U8(0); else { U8(1); U8(Convert.ToByte(v)); } break;
-                    case T.Int2: if (v == null) U8(0); else { U8(2); U16(Convert.ToInt16(v)); } break;
-                    case T.Int4: if (v == null) U8(0); else { U8(4); U32(Convert.ToInt32(v)); } break;
-                    case T.Real: if (v == null) U8(0); else { U8(4); Bytes(BitConverter.GetBytes(Convert.ToSingle(v))); } break;
-                    case T.Float: if (v == null) U8(0); else { U8(8); Bytes(BitConverter.GetBytes(Convert.ToDouble(v))); } break;
-                    case T.Decimal: if (v == null) U8(0); else Decimal(Convert.ToDecimal(v), scales[i]); break;
-                    case T.DateTime: if (v == null) U8(0); else DateTime(v is DateOnly d ? d.ToDateTime(TimeOnly.MinValue) : Convert.ToDateTime(v)); break;
-                    case T.NVarChar:
-                        if (v == null) U16(0xFFFF);
-                        else { var b = Encoding.Unicode.GetBytes(Text(v)); if (b.Length > 8000) throw new OverflowException("Text longer than its column"); U16(b.Length); Bytes(b); }
-                        break;
-                    case T.VarBinary:
-                        if (v == null) U16(0xFFFF); else { var b = (byte[])v; U16(b.Length); Bytes(b); }
-                        break;
-                    case T.NVarCharMax: Plp(v == null ? null : Encoding.Unicode.GetBytes(Text(v))); break;
-                    case T.VarBinaryMax: Plp((byte[])v); break;
-                }
-            }
         }
         Done(done, 0x11, 0xC1, rows);
+    }
+
+    void Row(MySqlDataReader r, T[] types, int[] scales)
+    {
+        U8(0xD1);
+        for (int i = 0; i < types.Length; i++)
+        {
+            object v = r.IsDBNull(i) ? null : r.GetValue(i);
+            switch (types[i])
+            {
+                case T.Bit: if (v == null) U8(0); else { U8(1); U8(Convert.ToBoolean(v) ? 1 : 0); } break;
+                case T.Int1: if (v == null) U8(0); else { U8(1); U8(Convert.ToByte(v)); } break;
+                case T.Int2: if (v == null) U8(0); else { U8(2); U16(Convert.ToInt16(v)); } break;
+                case T.Int4: if (v == null) U8(0); else { U8(4); U32(Convert.ToInt32(v)); } break;
+                case T.Int8: if (v == null) U8(0); else { U8(8); U64(Convert.ToInt64(v)); } break;
+                case T.Real: if (v == null) U8(0); else { U8(4); Bytes(BitConverter.GetBytes(Convert.ToSingle(v))); } break;
+                case T.Float: if (v == null) U8(0); else { U8(8); Bytes(BitConverter.GetBytes(Convert.ToDouble(v))); } break;
+                case T.Decimal: if (v == null) U8(0); else Decimal(Convert.ToDecimal(v), scales[i]); break;
+                case T.DateTime: if (v == null) U8(0); else DateTime(v is DateOnly d ? d.ToDateTime(TimeOnly.MinValue) : Convert.ToDateTime(v)); break;
+                case T.NVarChar:
+                    if (v == null) U16(0xFFFF);
+                    else { var b = Encoding.Unicode.GetBytes(Text(v)); if (b.Length > 8000) throw new OverflowException("Text longer than its column"); U16(b.Length); Bytes(b); }
+                    break;
+                case T.VarBinary:
+                    if (v == null) U16(0xFFFF); else { var b = (byte[])v; U16(b.Length); Bytes(b); }
+                    break;
+                case T.NVarCharMax: Plp(v == null ? null : Encoding.Unicode.GetBytes(Text(v))); break;
+                case T.VarBinaryMax: Plp((byte[])v); break;
+            }
+        }
     }
 
     static string Text(object v) => v is byte[] b ? Encoding.UTF8.GetString(b) : Convert.ToString(v, CultureInfo.InvariantCulture);

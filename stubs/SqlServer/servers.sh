@@ -4,22 +4,24 @@
 # port 11433) that hands the program's SQL on to it.
 #   servers.sh start              start both (nothing happens to what already runs)
 #   servers.sh stop               stop both
-#   servers.sh createdb NAME KIND drop and create database NAME from db/KIND.sql (group|branch)
+#   servers.sh createdb NAME KIND (re)create database NAME from db/KIND.sql (KIND: group|branch)
 set -e
 HERE=$(cd "$(dirname "$0")" && pwd)
 REPO=$(cd "$HERE/../.." && pwd)
 RUN=$REPO/.run
 DIR=$RUN/mariadb
 SOCK=$DIR/mysqld.sock
-PORT=13306
-TDSPORT=11433
+# MARIADB_PORT and SQLSERVER_PORT only serve to try a second copy beside a running one: the
+# program's settings name 11433.
+PORT=${MARIADB_PORT:-13306}
+TDSPORT=${SQLSERVER_PORT:-11433}
 
 sql() { mariadb --no-defaults --socket="$SOCK" -uroot "$@"; }
 
 up() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
 wait_port() {
-    for _ in $(seq 1 ${3:-120}); do up "$1" && return 0; sleep 0.5; done
+    for _ in $(seq 1 120); do up "$1" && return 0; sleep 0.5; done
     echo "$2 did not start; see its log in $RUN" >&2; return 1
 }
 
@@ -36,12 +38,12 @@ start_mariadb() {
         local opts=(--no-defaults --datadir="$DIR/data" --lower-case-table-names=1
             --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci)
         if [ ! -d "$DIR/data/mysql" ]; then
-            mariadb-install-db "${opts[@]}" --user=root --auth-root-authentication-method=normal \
-                > "$RUN/mariadb-install.log" 2>&1
+            mariadb-install-db "${opts[@]}" --user=root --auth-root-authentication-method=normal --skip-test-db \
+                > "$RUN/mariadb-install.log" 2>&1 || { cat "$RUN/mariadb-install.log" >&2; return 1; }
         fi
         mariadbd "${opts[@]}" --user=root --port=$PORT --bind-address=127.0.0.1 --socket="$SOCK" \
             --pid-file="$DIR/mariadb.pid" --log-error="$RUN/mariadb.log" --skip-name-resolve \
-            < /dev/null > /dev/null 2>&1 &
+            < /dev/null > /dev/null 2>&1 9>&- &
         wait_port $PORT MariaDB
     fi
     sql -e "CREATE USER IF NOT EXISTS 'melvinix'@'%' IDENTIFIED BY 'melvinix';
@@ -56,28 +58,32 @@ start_mariadb() {
 
 start_standin() {
     local out=$RUN/sqlserver dll=$RUN/sqlserver/SqlServerStandIn.dll
-    if [ ! -f "$dll" ] || [ -n "$(find "$HERE" -newer "$dll" \( -name '*.cs' -o -name '*.csproj' \))" ]; then
-        dotnet build "$HERE/SqlServerStandIn.csproj" -c Release --artifacts-path "$RUN/sqlserver-build" \
-            -o "$out" > "$RUN/sqlserver-build.log" 2>&1 || { cat "$RUN/sqlserver-build.log" >&2; return 1; }
-    fi
     up $TDSPORT && return 0
-    nohup dotnet "$dll" --port $TDSPORT --mariadb 127.0.0.1:$PORT < /dev/null > "$RUN/sqlserver.log" 2>&1 &
+    if [ ! -f "$dll" ] || [ -n "$(find "$HERE" -newer "$dll" \( -name '*.cs' -o -name '*.csproj' \))" ]; then
+        dotnet build "$HERE/SqlServerStandIn.csproj" -c Release --disable-build-servers \
+            --artifacts-path "$RUN/sqlserver-build" -o "$out" > "$RUN/sqlserver-build.log" 2>&1 9>&- \
+            || { cat "$RUN/sqlserver-build.log" >&2; return 1; }
+    fi
+    nohup dotnet "$dll" --port $TDSPORT --mariadb 127.0.0.1:$PORT < /dev/null > "$RUN/sqlserver.log" 2>&1 9>&- &
     echo $! > "$RUN/sqlserver.pid"
     wait_port $TDSPORT "The SQL Server stand-in"
 }
 
-stop_pidfile() { # PIDFILE
-    [ -f "$1" ] || return 0
-    local pid; pid=$(cat "$1")
+stop_standin() {
+    [ -f "$RUN/sqlserver.pid" ] || return 0
+    local pid; pid=$(cat "$RUN/sqlserver.pid")
     if kill "$pid" 2>/dev/null; then
         for _ in $(seq 1 60); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
     fi
-    rm -f "$1"
+    rm -f "$RUN/sqlserver.pid"
 }
 
+mkdir -p "$RUN"
+exec 9> "$RUN/servers.lock"
+flock 9 # one at a time (the servers started get no copy of this lock)
 case "$1" in
-    start) mkdir -p "$RUN"; start_mariadb; start_standin ;;
-    stop) stop_pidfile "$RUN/sqlserver.pid"; stop_pidfile "$DIR/mariadb.pid" ;;
+    start) start_mariadb; start_standin ;;
+    stop) stop_standin; [ ! -S "$SOCK" ] || mariadb-admin --no-defaults --socket="$SOCK" -uroot shutdown 2>/dev/null || true ;;
     createdb) [ -n "$2" ] && [ -n "$3" ] || { echo "usage: $0 createdb NAME group|branch" >&2; exit 2; }
         createdb "$2" "$3" ;;
     *) echo "usage: $0 start|stop|createdb NAME group|branch" >&2; exit 2 ;;
