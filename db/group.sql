@@ -25,11 +25,11 @@ CREATE TABLE Inventory (
     FAType VARCHAR(150) NOT NULL DEFAULT '',
     FACalibreCode INT NOT NULL DEFAULT 0,
     FAModel VARCHAR(150) NOT NULL DEFAULT '',
-    CreateDate DATETIME NOT NULL,
+    CreateDate DATETIME(3) NOT NULL,
     Discountinued BOOLEAN NOT NULL DEFAULT 0,
     Picture LONGBLOB NULL,
     PublishWeb BOOLEAN NOT NULL DEFAULT 0,
-    LastActionDate DATETIME NOT NULL
+    LastActionDate DATETIME(3) NOT NULL
 );
 
 CREATE TABLE BranchInventory (
@@ -44,10 +44,10 @@ CREATE TABLE BranchInventory (
     OnHandQty DOUBLE NOT NULL DEFAULT 0,
     ReOrderQty DOUBLE NOT NULL DEFAULT 0,
     Discountinued BOOLEAN NOT NULL DEFAULT 0,
-    CreateDate DATETIME NOT NULL,
-    LastActionDate DATETIME NOT NULL,
-    LastReceivedDate DATETIME NOT NULL,
-    LastSellingDate DATETIME NOT NULL,
+    CreateDate DATETIME(3) NOT NULL,
+    LastActionDate DATETIME(3) NOT NULL,
+    LastReceivedDate DATETIME(3) NOT NULL,
+    LastSellingDate DATETIME(3) NOT NULL,
     Expired BOOLEAN NOT NULL DEFAULT 0
 );
 
@@ -87,7 +87,7 @@ CREATE TABLE BranchSales (
     BranchID INT NOT NULL DEFAULT 0,
     ItemCode VARCHAR(50) NULL,
     AliasItemcode VARCHAR(50) NULL,
-    InvoiceDate DATETIME NOT NULL,
+    InvoiceDate DATETIME(3) NOT NULL,
     SalesQty DOUBLE NOT NULL DEFAULT 0,
     Cost DOUBLE NOT NULL DEFAULT 0,
     Selling DOUBLE NOT NULL DEFAULT 0
@@ -98,7 +98,7 @@ CREATE TABLE BranchCredits (
     BranchID INT NOT NULL DEFAULT 0,
     ItemCode VARCHAR(50) NULL,
     AliasItemcode VARCHAR(50) NULL,
-    CreditNoteDate DATETIME NOT NULL,
+    CreditNoteDate DATETIME(3) NOT NULL,
     CreditQty DOUBLE NOT NULL DEFAULT 0
 );
 
