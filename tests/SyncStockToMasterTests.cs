@@ -10,29 +10,6 @@ using Xunit;
 
 public class SyncStockToMasterTests
 {
-    static string reply = "Yes";
-
-    /// <summary>
-    /// From now on clicks OK on each message box that has it, else the button named by reply, and
-    /// records each box's text; the timer is stopped when the test ends.
-    /// </summary>
-    static List<string> Boxes(List<Timer> stop)
-    {
-        List<string> texts = new List<string>();
-        reply = "Yes";
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "XtraMessageBoxForm" && f.Visible);
-            if (box == null) return;
-            texts.Add(box.Text + ": " + box.Controls.Find("lblText", true)[0].Text);
-            ((Button)(box.Controls.Find("btnOK", true).FirstOrDefault() ?? box.Controls.Find("btn" + reply, true)[0])).PerformClick();
-        };
-        timer.Start();
-        stop.Add(timer);
-        return texts;
-    }
-
     /// <summary>The group database listing this branch and the master, and both branch databases.</summary>
     static void Databases()
     {
@@ -99,22 +76,21 @@ public class SyncStockToMasterTests
         Item("Melvinix", "OLD1", 12, 30, false, ", Clearance, SpecialPrice", ", 0, 0");
         Item("MasterB", "OLD1", 10, 20, false);
         Grv("NEW1", "OLD1");
-        List<Timer> timers = new List<Timer>();
+        BoxAnswers boxes = new BoxAnswers();
         try
         {
-            List<string> boxes = Boxes(timers);
             frmSyncStockToMaster form = Open();
             Assert.Equal("GRV100", Find<TextBox>(form, "textEdit1").Text);
             Assert.Equal("Master Branch", Find<TextBox>(form, "txtMasterBranch").Text);
             Assert.Equal(new[] { "NEW1", "OLD1" }, Ui.Rows(Find<DataGridView>(form, "gridControl1")).Select(r => r["PartNumber"]));
 
-            reply = "No";
+            boxes.Reply = "No";
             Find<Button>(form, "btnSyncToMaster").PerformClick();
             Ui.Pump();
             Assert.Equal("1|0|0|0|0|0", M(Counts));
-            Assert.Equal("Confirmation: Continue to synchronise Inventory, Cost and Selling to Master Branch?", boxes.Last());
+            Assert.Equal("Continue to synchronise Inventory, Cost and Selling to Master Branch?", boxes.Texts.Last());
 
-            reply = "Yes";
+            boxes.Reply = "Yes";
             Sync(form);
             Assert.Equal("2 of 2", form.lblCount.Text);
             Assert.Equal("2|1|1|1|1|1", M(Counts));
@@ -125,12 +101,12 @@ public class SyncStockToMasterTests
 
             Sync(form);
             Assert.Equal("2|1|1|1|1|1", M(Counts));
-            Assert.Equal(3, boxes.Count(b => b.StartsWith("Confirmation")));
-            Assert.DoesNotContain(boxes, b => b.StartsWith("Item Merge"));
+            Assert.Equal(3, boxes.Captions.Count(c => c == "Confirmation"));
+            Assert.DoesNotContain("Item Merge", boxes.Captions);
         }
         finally
         {
-            timers.ForEach(t => t.Dispose());
+            boxes.Dispose();
             Ui.CloseAll();
         }
     }
@@ -159,10 +135,9 @@ public class SyncStockToMasterTests
         Item("Melvinix", "ERR", 12, 30, false, ", SpecialPrice", ", 0");
         Item("MasterB", "ERR", 10, 20, false);
         Grv("NEWP", "EXL", "EXN", "ERR");
-        List<Timer> timers = new List<Timer>();
+        BoxAnswers boxes = new BoxAnswers();
         try
         {
-            List<string> boxes = Boxes(timers);
             frmSyncStockToMaster form = Open();
             Sync(form);
 
@@ -175,12 +150,12 @@ public class SyncStockToMasterTests
             Assert.Equal("12|30", M("SELECT CONCAT_WS('|', StandardCost, UnitPrice) FROM Inventory WHERE PartNumber = 'EXN'"));
             // ERR's null Clearance stops the run with a message; ERR keeps its master prices.
             Assert.Equal("10|20", M("SELECT CONCAT_WS('|', StandardCost, UnitPrice) FROM Inventory WHERE PartNumber = 'ERR'"));
-            Assert.Contains(boxes, b => b.StartsWith("Item Merge: "));
+            Assert.Contains("Item Merge", boxes.Captions);
             Assert.Equal("3 of 4", form.lblCount.Text);
         }
         finally
         {
-            timers.ForEach(t => t.Dispose());
+            boxes.Dispose();
             Ui.CloseAll();
         }
     }

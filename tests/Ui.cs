@@ -1,5 +1,5 @@
 // Test helper: shows a screen as the start does and drives it like a user: pumps its messages,
-// answers the message boxes of the DevExpress stand-in and reads a grid's shown rows.
+// answers the message boxes of the DevExpress stand-in (BoxAnswers) and reads a grid's shown rows.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -28,25 +28,6 @@ static class Ui
         while (sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
     }
 
-    /// <summary>
-    /// From now on clicks button ("OK", "Yes" or "No") on each message box that shows, and records
-    /// each box's text in the returned list.
-    /// </summary>
-    public static List<string> Answer(string button)
-    {
-        List<string> texts = new List<string>();
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "XtraMessageBoxForm" && f.Visible);
-            if (box == null) return;
-            texts.Add(box.Controls.Find("lblText", true)[0].Text);
-            ((Button)box.Controls.Find("btn" + button, true)[0]).PerformClick();
-        };
-        timer.Start();
-        return texts;
-    }
-
     /// <summary>The cell texts of each row a grid shows, by column name.</summary>
     public static List<Dictionary<string, string>> Rows(DataGridView grid)
     {
@@ -60,4 +41,30 @@ static class Ui
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Close(); f.Dispose(); }
         Application.DoEvents();
     }
+}
+
+/// <summary>
+/// While alive, clicks OK on each message box of the DevExpress stand-in that has it, else the
+/// button named by Reply ("Yes" or "No"), and records each box's caption and text.
+/// </summary>
+sealed class BoxAnswers : IDisposable
+{
+    public readonly List<string> Captions = new List<string>(), Texts = new List<string>();
+    public string Reply = "Yes";
+    readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+    public BoxAnswers()
+    {
+        timer.Tick += (s, e) =>
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "XtraMessageBoxForm" && f.Visible);
+            if (box == null) return;
+            Captions.Add(box.Text);
+            Texts.Add(box.Controls.Find("lblText", true)[0].Text);
+            ((Button)(box.Controls.Find("btnOK", true).FirstOrDefault() ?? box.Controls.Find("btn" + Reply, true)[0])).PerformClick();
+        };
+        timer.Start();
+    }
+
+    public void Dispose() { timer.Stop(); timer.Dispose(); }
 }
