@@ -9,7 +9,7 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 # TEST_DB_PREFIX (optional) names every database of the run apart, e.g. for two runs at once.
 sed "s/Initial Catalog=/Initial Catalog=${TEST_DB_PREFIX:-}/" src/App.config > tests/bin/Debug/net48/PribeNia.Tests.dll.config
 log=$(mktemp)
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/PribeNia.Tests.dll -parallel none "$@" 2>&1 | tee "$log"
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/PribeNia.Tests.dll -parallel none "$@" 2>&1 | tee "$log"
 summary=$(grep -E "Total: [0-9]+" "$log" | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
