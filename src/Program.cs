@@ -14,10 +14,15 @@ namespace PribeNia
         [STAThread]
         static int Main(string[] args)
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             string screen = args.Length > 0 ? args[0] : "";
             string number = args.Length > 1 ? args[1] : "";
+            if (screen != "SyncStockToMaster" && screen != "IBTToPO" && screen != "GetAliasOrders")
+            {
+                Console.Error.WriteLine("usage: PribeNia.exe SyncStockToMaster <GRVNumber> | IBTToPO <IBTNumber> | GetAliasOrders");
+                return 2;
+            }
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
             switch (screen)
             {
                 case "SyncStockToMaster":
@@ -30,12 +35,9 @@ namespace PribeNia
                     ibt.IBTNumber = number;
                     Application.Run(ibt);
                     return 0;
-                case "GetAliasOrders":
+                default:
                     Application.Run(new frmGetAliasOrders());
                     return 0;
-                default:
-                    Console.Error.WriteLine("usage: PribeNia.exe SyncStockToMaster <GRVNumber> | IBTToPO <IBTNumber> | GetAliasOrders");
-                    return 2;
             }
         }
     }
