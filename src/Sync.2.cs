@@ -102,7 +102,7 @@ namespace PribeNia
                     InvRcd.Other = item.Other;
                     InvRcd.TransportCostPerc = item.TransportCostPerc;
                     InvRcd.Specifications = item.Specifications;
-                    InvRcd.LabourTime = Convert.ToInt16(item.LabourItem);
+                    InvRcd.LabourTime = item.LabourTime;
                     InvRcd.Thumbnail = null;
                     InvRcd.IsWholesale = item.IsWholesale;
                     InvRcd.MarkUpPerc = item.MarkUpPerc;
@@ -514,23 +514,20 @@ namespace PribeNia
                 {
                     using (BranchTablesDataContext db = new BranchTablesDataContext(ConnectionString))
                     {
-                        // Only ItemCode goes in as a parameter. Cost, Selling and SpecialPrice are
-                        // pasted in as text using the current culture, and Clearance is written as
-                        // 0 or 1. Each date is pasted as its default string and read back with
-                        // style 103, which is dd/mm/yyyy, so that default string has to come out
-                        // day-first. Any exception is caught and dropped, so the caller can't tell
-                        // whether a row changed.
-                        db.ExecuteCommand("UPDATE Inventory SET StandardCost = " + Cost +
-                                          ", LastReceivedCost = " + Cost + " , UnitPrice = " + Selling +
-                                          ", Clearance = " + Convert.ToInt32(Clearance) +
-                                          ", SpecialPrice = " + SpecialPrice +
-                                          ", SpecialPriceFromDate =  CONVERT(DATETIME,'" + SpecialFrom + "',103), SpecialPriceToDate =  CONVERT(DATETIME,'" + SpecialTo + "',103) " +
-                                          " WHERE PartNumber = {0}", ItemCode);
+                        // Every value goes in as a parameter, so no number or date depends on the
+                        // current culture. Clearance is written as 0 or 1. Any exception is
+                        // rethrown, so the caller knows when no row changed.
+                        db.ExecuteCommand("UPDATE Inventory SET StandardCost = {0}" +
+                                          ", LastReceivedCost = {0} , UnitPrice = {1}" +
+                                          ", Clearance = {2}" +
+                                          ", SpecialPrice = {3}" +
+                                          ", SpecialPriceFromDate = {4}, SpecialPriceToDate = {5} " +
+                                          " WHERE PartNumber = {6}", Cost, Selling, Convert.ToInt32(Clearance), SpecialPrice, SpecialFrom, SpecialTo, ItemCode);
                     }
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
         }
@@ -545,17 +542,16 @@ namespace PribeNia
                 {
                     using (BranchTablesDataContext db = new BranchTablesDataContext(ConnectionString))
                     {
-                        // AltCost and AltSelling are pasted in as text using the current culture.
-                        // Only ItemCode and Alias are parameters, and the row must match on both.
-                        // Any failure is swallowed.
-                        db.ExecuteCommand("UPDATE InventoryAlias SET AltCost = " + Cost +
-                                          ", AltSelling = " + Selling +
-                                          " WHERE Itemcode = {0} AND Alias = {1}", ItemCode, Alias);
+                        // All four values are parameters, and the row must match on both
+                        // ItemCode and Alias. Any failure is rethrown.
+                        db.ExecuteCommand("UPDATE InventoryAlias SET AltCost = {0}" +
+                                          ", AltSelling = {1}" +
+                                          " WHERE Itemcode = {2} AND Alias = {3}", Cost, Selling, ItemCode, Alias);
                     }
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
         }
@@ -568,14 +564,14 @@ namespace PribeNia
                     using (BranchTablesDataContext db = new BranchTablesDataContext(ConnectionString))
                     {
                         // All three values go in as parameters, so a barcode's text is stored as
-                        // given. Failures are swallowed.
+                        // given. Failures are rethrown.
                         db.ExecuteCommand("UPDATE InventoryAlias SET AliasBarcode = {0}" +
                                           " WHERE Itemcode = {1} AND Alias = {2}", Barcode, ItemCode, Alias);
                     }
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
         }
@@ -652,14 +648,14 @@ namespace PribeNia
 
                     // This runs only after any missing group, type and category codes have been
                     // inserted, so the item points at codes that exist. All four values are
-                    // parameters. Any failure, including in the inserts above, is swallowed.
+                    // parameters. Any failure, including in the inserts above, is rethrown.
                     db.ExecuteCommand("UPDATE Inventory SET InventoryGroup = {0}, InventoryType = {1} , InventoryCategory = {2}" +
                                       " WHERE PartNumber = {3}", Group, Type, Brand, ItemCode);
                 }
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -685,7 +681,7 @@ namespace PribeNia
 
         /// <summary>
         /// Both values are parameters. If no row has that PartNumber, nothing changes, and errors
-        /// are swallowed.
+        /// are rethrown.
         /// </summary>
         public static void UpdateInvDescription(string ConnectionString, string ItemCode, string Description)
         {
@@ -700,7 +696,7 @@ namespace PribeNia
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
         }

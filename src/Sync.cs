@@ -124,7 +124,7 @@ namespace PribeNia
                         newItem.Other = item.Other;
                         newItem.TransportCostPerc = item.TransportCostPerc;
                         newItem.Specifications = item.Specifications;
-                        newItem.LabourTime = Convert.ToInt16(item.LabourItem);
+                        newItem.LabourTime = item.LabourTime;
                         newItem.Thumbnail = null;
                         newItem.IsWholesale = item.IsWholesale;
                         newItem.MarkUpPerc = item.MarkUpPerc;
@@ -456,8 +456,8 @@ namespace PribeNia
         /// </summary>
         public static void UpdateInvCostSelling(string ConnectionString, string ItemCode, double Cost, double Selling, bool Clearance, double SpecialPrice, DateTime SpecialFrom, DateTime SpecialTo)
         {
-            // Any exception raised in this block is caught and not rethrown, so the caller gets no
-            // sign of failure. The insert methods, by contrast, rethrow.
+            // Any exception raised in this block is rethrown to the caller, as in the insert
+            // methods.
             try
             {
                 using (BranchTablesDataContext hoControl = new BranchTablesDataContext(ConnectionString))
@@ -470,13 +470,13 @@ namespace PribeNia
             }
             catch (System.Exception ex)
             {
-
+                throw;
             }
         }
 
         /// <summary>
         /// Updates AltCost and AltSelling on the alias row matched by item code and alias together.
-        /// Failures are discarded, as in UpdateInvCostSelling.
+        /// Failures are rethrown, as in UpdateInvCostSelling.
         /// </summary>
         public static void UpdateInvAliasCostSelling(string ConnectionString, string ItemCode, string Alias,  double Cost, double Selling)
         {
@@ -489,7 +489,7 @@ namespace PribeNia
             }
             catch (System.Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -508,7 +508,7 @@ namespace PribeNia
             }
             catch (System.Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -548,8 +548,8 @@ namespace PribeNia
 
                         // InsertCodes uses its own context and submits at once, so the code is
                         // committed before the UPDATE below and stays even if that UPDATE fails.
-                        // If InsertCodes throws, this method's handler catches the exception and
-                        // the item is not updated.
+                        // If InsertCodes throws, the exception reaches the caller and the item is
+                        // not updated.
                         Sync.InsertCodes(ConnectionString, newGroup);
                     }
 
@@ -600,7 +600,7 @@ namespace PribeNia
             }
             catch (System.Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -625,7 +625,7 @@ namespace PribeNia
         }
 
         /// <summary>
-        /// Overwrites Description on rows with exactly this part number. Errors are discarded, as
+        /// Overwrites Description on rows with exactly this part number. Errors are rethrown, as
         /// in the other update methods.
         /// </summary>
         public static void UpdateInvDescription(string ConnectionString, string ItemCode, string Description)
@@ -639,7 +639,7 @@ namespace PribeNia
             }
             catch (System.Exception ex)
             {
-
+                throw;
             }
         }
     }

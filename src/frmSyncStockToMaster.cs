@@ -51,7 +51,7 @@ namespace PribeNia
             BC = IDB.BranchConnections.Where(x => x.IsMaster == true).FirstOrDefault();
             bsBranchConnection.DataSource = BC;
             BranchConnectionString = clsBranches.GetBranchServerConnString(BC);
-            XtraMessageBox.Show("Branch Connection String - " + BranchConnectionString, "Debug Check", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            XtraMessageBox.Show("Branch Server - " + melvinix.Classes.NETDNS.GetIPFromConnectionString(BranchConnectionString), "Debug Check", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             FDB = new MelvinixDataLib.MelvinixDataContext();
             GRVH = new MelvinixDataLib.GRVHeader();
@@ -65,9 +65,9 @@ namespace PribeNia
             {
                 MelvinixDataLib.Inventory Iitem = new MelvinixDataLib.Inventory();
                 Iitem = FDB.Inventories.Where(x => x.PartNumber == item.PartNumber).FirstOrDefault();
-                // FirstOrDefault gives null when no inventory row has this part number; the null
-                // is still added, so the list stays in GRV line order with one entry per line.
-                InventoryMaster.Add(Iitem);
+                // FirstOrDefault gives null when no inventory row has this part number; such a
+                // line has nothing to sync and is left out of the list.
+                if (Iitem != null) InventoryMaster.Add(Iitem);
             }
         }
 
@@ -125,8 +125,8 @@ namespace PribeNia
                     // BeginInvoke, which queues the update onto the UI thread and does not wait
                     // for it.
                     lblMessage.BeginInvoke(new MethodInvoker(() => { Message("Loading From Inventory"); }));
-                    // InventoryMaster has one entry per GRV line, so a part that appears on two
-                    // lines is counted and synced twice.
+                    // InventoryMaster has one entry per GRV line whose part is in inventory, so a
+                    // part that appears on two lines is counted and synced twice.
                     TotRecords = InventoryMaster.Count;
                     pgbProgress.BeginInvoke(new MethodInvoker(() => { PBMaxValue(TotRecords); }));
                     lblMessage.BeginInvoke(new MethodInvoker(() => { Message("Synchronizing Inventory"); }));
@@ -204,7 +204,7 @@ namespace PribeNia
                                 Other = item.Other,
                                 TransportCostPerc = item.TransportCostPerc,
                                 Specifications = item.Specifications,
-                                LabourTime = Convert.ToInt16(item.LabourItem),
+                                LabourTime = item.LabourTime,
                                 Thumbnail = null,
                                 IsWholesale = item.IsWholesale,
                                 MarkUpPerc = item.MarkUpPerc,

@@ -69,20 +69,21 @@ public class SyncStockToMasterTests
     public void SyncToMasterCopiesTheGrvItems()
     {
         Databases();
-        Item("Melvinix", "NEW1", 15, 40, true, ", Clearance, SpecialPrice", ", 0, 0");
+        Item("Melvinix", "NEW1", 15, 40, true, ", Clearance, SpecialPrice, LabourItem, LabourTime", ", 0, 0, 1, 45");
         TestDb.Exec("Melvinix", "INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, LastReceivedCost) VALUES ('NEW1', 'WH1', 7, 15)");
         Alias("Melvinix", "NEW1", "NEW1-RED-L", 15);
         TestDb.Exec("Melvinix", "INSERT INTO InventoryColour VALUES ('NEW1', 'RED', 'Red'); INSERT INTO InventorySize VALUES ('NEW1', 'L', 'Large')");
         Item("Melvinix", "OLD1", 12, 30, false, ", Clearance, SpecialPrice", ", 0, 0");
         Item("MasterB", "OLD1", 10, 20, false);
-        Grv("NEW1", "OLD1");
+        // GONE has no inventory row on this branch: nothing to copy, and the run goes on past it.
+        Grv("NEW1", "GONE", "OLD1");
         BoxAnswers boxes = new BoxAnswers();
         try
         {
             frmSyncStockToMaster form = Open();
             Assert.Equal("GRV100", Find<TextBox>(form, "textEdit1").Text);
             Assert.Equal("Master Branch", Find<TextBox>(form, "txtMasterBranch").Text);
-            Assert.Equal(new[] { "NEW1", "OLD1" }, Ui.Rows(Find<DataGridView>(form, "gridControl1")).Select(r => r["PartNumber"]));
+            Assert.Equal(new[] { "NEW1", "GONE", "OLD1" }, Ui.Rows(Find<DataGridView>(form, "gridControl1")).Select(r => r["PartNumber"]));
 
             boxes.Reply = "No";
             Find<Button>(form, "btnSyncToMaster").PerformClick();
@@ -94,7 +95,7 @@ public class SyncStockToMasterTests
             Sync(form);
             Assert.Equal("2 of 2", form.lblCount.Text);
             Assert.Equal("2|1|1|1|1|1", M(Counts));
-            Assert.Equal("0|15|40", M("SELECT CONCAT_WS('|', OnHandQty, StandardCost, UnitPrice) FROM Inventory WHERE PartNumber = 'NEW1'"));
+            Assert.Equal("0|15|40|45", M("SELECT CONCAT_WS('|', OnHandQty, StandardCost, UnitPrice, LabourTime) FROM Inventory WHERE PartNumber = 'NEW1'"));
             Assert.Equal("0|0|0", M("SELECT CONCAT_WS('|', w.OnHandQty, a.OnHandQty, aw.OnHandQty) FROM InventoryWarehouse w, InventoryAlias a, InventoryAliasWarehouse aw WHERE w.PartNumber = 'NEW1' AND a.Alias = 'NEW1-RED-L' AND aw.Alias = 'NEW1-RED-L'"));
             Assert.Equal("RED|L", M("SELECT CONCAT_WS('|', (SELECT ColourCode FROM InventoryColour WHERE Itemcode = 'NEW1'), (SELECT Size FROM InventorySize WHERE Itemcode = 'NEW1'))"));
             Assert.Equal("12|12|30", M("SELECT CONCAT_WS('|', StandardCost, LastReceivedCost, UnitPrice) FROM Inventory WHERE PartNumber = 'OLD1'"));
@@ -103,6 +104,9 @@ public class SyncStockToMasterTests
             Assert.Equal("2|1|1|1|1|1", M(Counts));
             Assert.Equal(3, boxes.Captions.Count(c => c == "Confirmation"));
             Assert.DoesNotContain("Item Merge", boxes.Captions);
+            // The load's check box names the master's server, not its password.
+            Assert.Contains("Branch Server - 127.0.0.1", boxes.Texts);
+            Assert.DoesNotContain(boxes.Texts, t => t.Contains("Password"));
         }
         finally
         {

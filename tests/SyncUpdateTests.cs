@@ -1,6 +1,7 @@
 // Tests of Sync's update methods (issue 8): each pushes master-data changes onto a branch database
 // through the SQL Server stand-in and changes only the rows it names.
 using System;
+using System.Data.SqlClient;
 using PribeNia;
 using Xunit;
 
@@ -40,6 +41,13 @@ public class SyncUpdateTests
         Assert.Equal(2L, Convert.ToInt64(B("SELECT COUNT(*) FROM Inventory")));
         // All three codes were missing: UpdateInvGTB added one of each kind.
         Assert.Equal(3L, Convert.ToInt64(B("SELECT COUNT(*) FROM Code")));
+
+        // An update that cannot be made (here: no such database) reaches the caller.
+        string lost = TestDb.Conn("NoSuchBranch");
+        Assert.Throws<SqlException>(() => Sync.UpdateInvCostSelling(lost, "A1", 1, 1, false, 1, from, to));
+        Assert.Throws<SqlException>(() => Sync.UpdateInvAliasCostSelling(lost, "A1", "A1-RED", 1, 1));
+        Assert.Throws<SqlException>(() => Sync.UpdateInvAliasBarcode(lost, "A1", "A1-RED", "1"));
+        Assert.Throws<SqlException>(() => Sync.UpdateInvDescription(lost, "A1", "x"));
     }
 
     [Fact]
@@ -59,9 +67,9 @@ public class SyncUpdateTests
         Assert.Equal(" rifles |Bolt|Acme", B("SELECT CONCAT_WS('|', InventoryGroup, InventoryType, InventoryCategory) FROM Inventory WHERE PartNumber = 'A1'"));
         Assert.Equal(" rifles |Bolt|acme ", B("SELECT CONCAT_WS('|', InventoryGroup, InventoryType, InventoryCategory) FROM Inventory WHERE PartNumber = 'B2'"));
 
-        // A code that cannot be added (no brand) stops the item update, silently; the codes added
-        // before it stay.
-        Sync.UpdateInvGTB(conn, "A1", "Pistols", "Revolver", null);
+        // No brand stops the item update and the error reaches the caller; the codes added before
+        // it stay.
+        Assert.Throws<NullReferenceException>(() => Sync.UpdateInvGTB(conn, "A1", "Pistols", "Revolver", null));
         Assert.Equal(" rifles |Bolt|Acme", B("SELECT CONCAT_WS('|', InventoryGroup, InventoryType, InventoryCategory) FROM Inventory WHERE PartNumber = 'A1'"));
         Assert.Equal(6L, Convert.ToInt64(B("SELECT COUNT(*) FROM Code")));
     }

@@ -1211,9 +1211,6 @@ namespace MelvinixDataLib
             }
         }
 
-        /// <summary>
-        /// Copies of an item take LabourTime from LabourItem (0 or 1).
-        /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_LabourTime", DbType = "Int NOT NULL")]
         public int LabourTime
         {
