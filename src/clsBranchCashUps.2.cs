@@ -23,13 +23,11 @@ namespace PribeNia
                 throw new InvalidOperationException(string.Format("Connection string for Branch ID {0} is missing!", BranchID));
             }
 
-            // Whole days only: 1 Jan 00:00 to 5 Jan 23:59 gives 4, so a range of N calendar days
-            // allows at most N-1 new rows here.
+            // Whole days only: 1 Jan 00:00 to 5 Jan 23:59 gives 4, plus one for the first day, so a
+            // range of N calendar days allows N passes; the loop stops once the day passes DateTo.
             TimeSpan ts = DateTo - DateFrom;
             int days = ts.Days;
-            // Stored rows count against the budget even when they sit before the gaps, so with 3
-            // of 5 days stored only 2 are tried; zero or negative means no filling.
-            int missingDays = days - cashUps.Count;
+            int missingDays = days + 1;
             DateTime DateToStart;
             // Filling starts the day after the latest stored day, so gaps before it are never
             // filled.

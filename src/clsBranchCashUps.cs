@@ -36,9 +36,9 @@ namespace PribeNia
             }
 
             TimeSpan tsDateDiff= DateTo-DateFrom;            
-            // Example: a range nine days long with three stored records allows six passes, and the
-            // loop also stops early once the day passes DateTo.
-            int numDaysNoCashUp = tsDateDiff.Days - CUs.Count;
+            // One pass for each day of the range, both ends included: a range nine days long allows
+            // nine passes, and the loop stops early once the day passes DateTo.
+            int numDaysNoCashUp = tsDateDiff.Days + 1;
 
             DateTime DateToStart;
 

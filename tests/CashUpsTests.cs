@@ -58,6 +58,20 @@ public class CashUpsTests
     }
 
     [Fact]
+    public void GetBranchCashUps_FillsTheLastDaysOfTheRange()
+    {
+        MakeDatabases();
+        for (int d = 4; d <= 6; d++)
+            TestDb.Exec("Melvinix", "INSERT INTO CashUpSR (BranchId, CUDate, Cash, TotalA, TotalB) VALUES (5, @p0, 1, 1, 1)", new DateTime(2024, 3, d));
+        Take("2024-03-07 09:00", "CashSale", "Cash", 10);
+        Take("2024-03-08 09:00", "CashSale", "Cash", 20);
+        Take("2024-03-15 09:00", "CashSale", "Cash", 30);
+        // Five days with the first three stored, then five days with none stored.
+        Assert.Equal(new[] { 4, 5, 6, 7, 8 }, clsBranchCashUps.GetBranchCashUps(new DateTime(2024, 3, 4), new DateTime(2024, 3, 8), 5).Select(x => x.CUDate.Day).OrderBy(x => x));
+        Assert.Equal(new[] { 15 }, clsBranchCashUps.GetBranchCashUps(new DateTime(2024, 3, 11), new DateTime(2024, 3, 15), 5).Select(x => x.CUDate.Day));
+    }
+
+    [Fact]
     public void GetBranchCashUps_StoresNoSecondRecordForADay()
     {
         MakeDatabases();
