@@ -31,8 +31,8 @@ namespace PribeNia
             deTo.DateTime = MelvinixDataLib.General.GetTheLastDayOfMonth(DateTime.Now);
             this.DateFrom = Convert.ToDateTime(deFrom.EditValue.ToString()).Date;
             this.DateTo = Convert.ToDateTime(deTo.EditValue.ToString()).Date;
-            // DateTo is kept as the day after the chosen end date. The same value is passed to the
-            // report's DateTo parameter, so the printout shows one day later than the date picked.
+            // DateTo is kept as the day after the chosen end date. The report's DateTo parameter
+            // takes that day back, so the printout shows the date picked.
             this.DateTo = this.DateTo.AddDays(1);
 
             for (int x = 0; x < pnlInventory.Controls.Count; x++)
@@ -77,13 +77,13 @@ namespace PribeNia
                 try
                 {
                     orderList = new List<Classes.clsBranchSales.OrderList>();
-                    // If GetAliasSales throws, the exception is swallowed and orderList stays the
-                    // empty list created just above. The grid then shows no rows and no error
-                    // appears.
+                    // If GetAliasSales throws, the error is shown and orderList stays the empty
+                    // list created just above, so the grid shows no rows.
                     orderList = Classes.clsBranchSales.GetAliasSales(DateFrom, DateTo, GrpS, TpeS, BrnS);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Always returns 0, so the worker result carries no count.
                 return processed;
@@ -103,9 +103,11 @@ namespace PribeNia
         {
             btnCombineOrder.Visible = true;
             btnSplit.Visible = false;
+            CombinedorderList = new List<Classes.clsBranchSales.OrderList>();
+            SummarySizeList = new List<Classes.clsBranchSales.OrderList>();
 
-            // A click while a load is running is ignored. The Combine and Split button states
-            // above are still reset.
+            // A click while a load is running is ignored. The Combine and Split button states and
+            // the combined lists above are still reset.
             if (!bgwLoadInventory.IsBusy)
             {
                 // These lines repeat the date handling in Load, so a range edited by the user
@@ -170,10 +172,13 @@ namespace PribeNia
             btnSplit.Visible = true;
             gvOL.RefreshData();
 
-            // This rebuilds SummarySizeList with the item/colour/size grouping whatever the radio
-            // group currently shows. Print then uses that grouping until another radio item is
-            // picked.
-            GroupByItemColourSize();
+            // This rebuilds SummarySizeList with the grouping the radio group currently shows, or
+            // item/colour/size when none is chosen yet. Print then uses that grouping until another
+            // radio item is picked.
+            if (rgGrouping.SelectedIndex > 0)
+                rgGrouping_SelectedIndexChanged(rgGrouping, EventArgs.Empty);
+            else
+                GroupByItemColourSize();
             IsCombined = true;
         }
 
@@ -183,7 +188,7 @@ namespace PribeNia
         bool GroupedColourAndSize = true;
         /// <summary>
         /// Each GroupBy method rebuilds SummarySizeList from CombinedorderList. Before Combine is
-        /// clicked, CombinedorderList is empty, so every grouping gives an empty list.
+        /// clicked on a load, CombinedorderList is empty, so every grouping gives an empty list.
         /// </summary>
         private void GroupByItemColourSize()
         {
@@ -472,7 +477,7 @@ namespace PribeNia
                 rpt.DataSource = SummarySizeList;
             }            
             rpt.Parameters["DateFrom"].Value = DateFrom;
-            rpt.Parameters["DateTo"].Value = DateTo;
+            rpt.Parameters["DateTo"].Value = DateTo.AddDays(-1);
             // Division is not part of this header text.
             rpt.Parameters["GTBSelection"].Value = GrpS + " - " + TpeS + " - " + BrnS;
 

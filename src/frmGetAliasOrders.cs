@@ -66,8 +66,8 @@ namespace PribeNia
             deTo.DateTime = MelvinixDataLib.General.GetTheLastDayOfMonth(System.DateTime.Now);
             DateFrom = Convert.ToDateTime(deFrom.EditValue.ToString()).Date;
             DateTo = Convert.ToDateTime(deTo.EditValue.ToString()).Date;
-            // Picking 31 Jan gives DateTo = 1 Feb 00:00; this value goes to the query and to the
-            // report's DateTo parameter.
+            // Picking 31 Jan gives DateTo = 1 Feb 00:00; this value goes to the query, and the
+            // report's DateTo parameter shows the day before it.
             DateTo = DateTo.AddDays(1);
 
             for (int t = 0; t < pnlInventory.Controls.Count; t++)
@@ -114,14 +114,16 @@ namespace PribeNia
             {
                 try
                 {
-                    // orderList is reset first, so if GetAliasSales throws, the exception is
-                    // swallowed and the grid later binds an empty list instead of the previous
-                    // load's rows.
+                    // orderList is reset first, so if GetAliasSales throws, the error is shown and
+                    // the grid later binds an empty list instead of the previous load's rows.
                     orderList = new List<clsBranchSales.OrderList>();
                     orderList = clsBranchSales.GetAliasSales(DateFrom, DateTo, GrpS,
                         TpeS, BrnS);
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             return ret;
         }
@@ -137,15 +139,17 @@ namespace PribeNia
         }
 
         /// <summary>
-        /// Resets the buttons to the uncombined state, because a new load replaces orderList and
-        /// the combined view no longer applies.
+        /// Resets the buttons and the combined lists to the uncombined state, because a new load
+        /// replaces orderList and the combined view no longer applies.
         /// </summary>
         private void btnGetData_Click(object sender, EventArgs e)
         {
             btnCombineOrder.Visible = true;
             btnSplit.Visible = false;
+            CombinedorderList = new List<clsBranchSales.OrderList>();
+            SummarySizeList = new List<clsBranchSales.OrderList>();
             // The IsBusy check stops a second click from starting the worker while a load is
-            // running; the button states above still change.
+            // running; the button states and lists above still change.
             if (bgwLoadInventory.IsBusy != true)
             {
                 // All inputs are copied into fields here on the UI thread, before RunWorkerAsync,
@@ -205,9 +209,12 @@ namespace PribeNia
             bsOrderList.DataSource = CombinedorderList;
             btnSplit.Visible = true;
             gvOL.RefreshData();
-            // Builds SummarySizeList by item, colour and size, whatever option rgGrouping
-            // currently shows.
-            GroupByItemColourSize();
+            // Builds SummarySizeList for the option rgGrouping shows; by item, colour and size
+            // when that is the option or none is chosen yet.
+            if (rgGrouping.SelectedIndex > 0)
+                rgGrouping_SelectedIndexChanged(rgGrouping, EventArgs.Empty);
+            else
+                GroupByItemColourSize();
             IsCombined = true;
         }
 
@@ -502,8 +509,8 @@ namespace PribeNia
         }
 
         /// <summary>
-        /// Option 8 prints CombinedorderList; every other option prints SummarySizeList. Both stay
-        /// empty until Combine has run.
+        /// Option 8 prints CombinedorderList; every other option prints SummarySizeList. Both are
+        /// empty until Combine has run on the current load.
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
@@ -512,10 +519,10 @@ namespace PribeNia
                 report.DataSource = CombinedorderList.OrderBy(x => x.Colour).OrderBy(x => x.Size);
             else
                 report.DataSource = SummarySizeList;
-            // The parameter names must match those defined in rptAliasOrderCombined; DateTo is the
-            // value after the added day.
+            // The parameter names must match those defined in rptAliasOrderCombined; DateTo takes
+            // back the added day, so it shows the date picked in deTo.
             report.Parameters["DateFrom"].Value = DateFrom;
-            report.Parameters["DateTo"].Value = DateTo;
+            report.Parameters["DateTo"].Value = DateTo.AddDays(-1);
             report.Parameters["GTBSelection"].Value = GrpS + " - " + TpeS + " - " + BrnS;
 
             // Exactly one pair of group bands is visible: item-code bands when GroupedByItem is
@@ -557,7 +564,8 @@ namespace PribeNia
 
         /// <summary>
         /// Rebuilds SummarySizeList from the current CombinedorderList as soon as the selection
-        /// changes, so choosing an option before Combine groups an empty list.
+        /// changes, so choosing an option before Combine groups an empty list; Combine then groups
+        /// by the chosen option.
         /// </summary>
         private void rgGrouping_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -116,6 +116,8 @@ public class AliasOrdersTests : IDisposable
         Assert.Equal(8, shoes.Count);
         Assert.All(shoes, r => Assert.Contains(" SHOE1 ", r));
 
+        // Size Only is chosen before Combine, so Combine groups by size.
+        ((RadioButton)C<Control>(f, "rgGrouping").Controls[7]).PerformClick();
         Click(f, "btnCombineOrder");
         Assert.Equal(new[] { "ALL SHOE1 SHOE1-BLU-8 BLU 8 33 0", "ALL SHOE1 SHOE1-BLU-9 BLU 9 44 5",
             "ALL SHOE1 SHOE1-RED-8 RED 8 11 6", "ALL SHOE1 SHOE1-RED-9 RED 9 22 0" }, Grid(f));
@@ -124,12 +126,18 @@ public class AliasOrdersTests : IDisposable
         string preview = Print(f, 7);
         Assert.Equal(new[] { "NA NA NA 8 44 6", "NA NA NA 9 66 5" }, Rows(preview));
         Assert.Contains("DateFrom: " + Month, preview);
-        Assert.Contains("DateTo: " + Month.AddMonths(1), preview);
+        Assert.Contains("DateTo: " + Month.AddMonths(1).AddDays(-1), preview);
         Assert.Contains("GTBSelection: SHOES - * - *", preview);
 
         Click(f, "btnSplit");
         Assert.Equal(shoes, Grid(f));
         Assert.True(C<Button>(f, "btnCombineOrder").Visible);
+
+        // A new load without Combine prints no rows of the last combined load.
+        GetData(f, "BAGS");
+        preview = Print(f, 7);
+        Assert.Contains("GTBSelection: BAGS - * - *", preview);
+        Assert.Empty(Rows(preview));
     }
 
     [Fact]
@@ -175,8 +183,13 @@ public class AliasOrdersTests : IDisposable
         C<DateTimePicker>(f, "deTo").Value = Month.AddDays(-1);
         Assert.Contains("East SHOE1 SHOE1-BLU-9 BLU 9 40 50", GetData(f));
 
-        // A failed load shows an empty grid rather than the last rows.
+        // A failed load shows its error and an empty grid rather than the last rows.
         TestDb.Exec("TelvoZo", "DROP TABLE BranchSales");
-        Assert.Empty(GetData(f));
+        using (BoxAnswers boxes = new BoxAnswers())
+        {
+            Assert.Empty(GetData(f));
+            Assert.Equal(new[] { "Error" }, boxes.Captions);
+            Assert.Contains("BranchSales", boxes.Texts[0], StringComparison.OrdinalIgnoreCase);
+        }
     }
 }
