@@ -118,8 +118,9 @@ namespace PribeNia.Classes
             string conn = clsBranches.GetSyncServerConnString();
 
             // Business days are worked out once and shared by every item and alias below. They are
-            // the divisor for average daily sales, days of stock and stock cover.
-            double BusinessDays = clsBranchSales.GetBusinessDays(FromDate, ToDate);
+            // the divisor for average daily sales, days of stock and stock cover, so a weekend-only
+            // range counts as 1 rather than 0.
+            double BusinessDays = Math.Max(clsBranchSales.GetBusinessDays(FromDate, ToDate), 1);
 
             using (InterBranchDataContext DC = new InterBranchDataContext(conn))
                 {

@@ -170,10 +170,10 @@ namespace PribeNia.Classes
            string con = clsBranches.GetSyncServerConnString();
 
            //No. of business days
-           double BDays = GetBusinessDays(FromDate, ToDate);
+           double BDays = Math.Max(GetBusinessDays(FromDate, ToDate), 1);
 
                    // BDays is worked out once and divides every average below; a Monday to Friday
-                   // range gives 5.
+                   // range gives 5, and a weekend-only range counts as 1 rather than 0.
                    using (InterBranchDataContext ctx = new InterBranchDataContext(con))
                    {
                        foreach (SalesBySupplierInfo item in SupplierItemsSupplied)
