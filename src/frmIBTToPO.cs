@@ -60,13 +60,13 @@ namespace PribeNia
                 ServerConnString = clsBranches.GetSyncServerConnString();
                 MyIP = melvinix.Classes.NETDNS.GetLocalIP();
 
-                DevExpress.XtraEditors.XtraMessageBox.Show("Sync Server Selected Connection - " + ServerConnString, "Inter Branch", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                DevExpress.XtraEditors.XtraMessageBox.Show("Sync Server Selected - " + melvinix.Classes.NETDNS.GetIPFromConnectionString(ServerConnString), "Inter Branch", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 TDB = new TransfersDataContext();
                 IBTH = new TransfersIBTHeader();
                 // The IBT header must already exist for IBTNumber, which the caller sets before
                 // showing the form. If no header matches, the next statements throw and fall
-                // through to the outer catch.
+                // through to the outer catch, which disables the create button.
                 IBTH = TDB.TransfersIBTHeaders.Where(x => x.IBTNumber == this.IBTNumber).FirstOrDefault();
                 bsTransfersIBTHeader.DataSource = IBTH;
 
@@ -109,10 +109,11 @@ namespace PribeNia
                 BCTo = new BranchConnection();
                 BCTo = IDB.BranchConnections.Where(x => x.BranchCode.Trim() == ToBCode.Trim()).FirstOrDefault();
                 // An ID of 0 is treated the same as no row. The method returns before SupplierInfo
-                // and BranchConnectionString are set.
+                // and BranchConnectionString are set, with the create button disabled.
                 if (BCTo == null || BCTo.ID == 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(ToBCode + " is not configured to be part of the inter-branch processes. Please contact your adminstrator to assist.", "Inter Branch", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    btnCreatePurchaseOrder.Enabled = false;
                     return;
                 }
 
@@ -123,6 +124,12 @@ namespace PribeNia
                 // branch, matched on trimmed codes. The purchase order is raised against this
                 // creditor's number.
                 SupplierInfo = BranchCreditorMaster.Where(x => x.LinkedBranchCode.Trim() == BCode.Trim()).FirstOrDefault();
+                if (SupplierInfo == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(BCode + " is not configured as a supplier of " + ToBCode + ". Please contact your adminstrator to assist.", "Inter Branch", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    btnCreatePurchaseOrder.Enabled = false;
+                    return;
+                }
                 // The consignment flag comes from the creditor record, not from the transfer. It
                 // is passed through unchanged to CreatePO.
                 IsConsignment = SupplierInfo.IsConsignment;
@@ -138,9 +145,10 @@ namespace PribeNia
 
 
                 // The IsBusy guard stops a second run from starting while a check is still in
-                // flight.
+                // flight. The create button stays disabled until the check has answered.
                 if (!bgwPrepare.IsBusy)
                 {
+                    btnCreatePurchaseOrder.Enabled = false;
                     pgpProcessing.Visible = true;
                     bgwPrepare.RunWorkerAsync();
 
@@ -150,6 +158,7 @@ namespace PribeNia
             catch (Exception ex)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Inter Branch", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                btnCreatePurchaseOrder.Enabled = false;
             }
 
         }   
@@ -202,7 +211,8 @@ namespace PribeNia
 
         /// <summary>
         /// Runs back on the UI thread, so controls can be set directly here. When an order already
-        /// exists, the button is disabled so that a second order cannot be raised for the same IBT.
+        /// exists, the button stays disabled so that a second order cannot be raised for the same
+        /// IBT; otherwise it is enabled.
         /// </summary>
         private void bgwPrepare_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -214,6 +224,7 @@ namespace PribeNia
                 txtPONumber.Text = PONumber;
 
             }
+            else btnCreatePurchaseOrder.Enabled = true;
 
         }
 
@@ -237,10 +248,10 @@ namespace PribeNia
                             Inventory IItem = new Inventory();
                             // Each IBT line adds one entry, so a part that appears on several
                             // lines is processed several times. The existence checks in Process
-                            // make the repeats skip the inserts. If no inventory row matches, a
-                            // null entry is added.
+                            // make the repeats skip the inserts. If no inventory row matches, there
+                            // is nothing to copy and no entry is added.
                             IItem = FDB.Inventories.Where(x => x.PartNumber == item.Current.PartNumber).FirstOrDefault();
-                            InventoryMaster.Add(IItem);
+                            if (IItem != null) InventoryMaster.Add(IItem);
                         }
                     }
 
@@ -317,6 +328,8 @@ namespace PribeNia
             {
                 try
                 {
+                    // PONumber may hold the value left by Prepare; only CreatePO below sets it again.
+                    PONumber = string.Empty;
 
                     // Controls belong to the UI thread, so every label and progress update from
                     // the worker is posted with BeginInvoke.
@@ -421,7 +434,7 @@ namespace PribeNia
                                 Other = item.Other,
                                 TransportCostPerc = item.TransportCostPerc,
                                 Specifications = item.Specifications,
-                                LabourTime = Convert.ToInt16(item.LabourItem),
+                                LabourTime = item.LabourTime,
                                 Thumbnail = null,
                                 IsWholesale = item.IsWholesale,
                                 MarkUpPerc = item.MarkUpPerc,
@@ -748,12 +761,12 @@ namespace PribeNia
 
                     lblMessage.BeginInvoke(new MethodInvoker(delegate()
                     {
-                        Message(BranchConnectionString);
+                        Message(melvinix.Classes.NETDNS.GetIPFromConnectionString(BranchConnectionString));
                     }));
 
-                    // The supplier number is trimmed here. If CreatePO throws, the catch below
-                    // shows the error, PONumber keeps its earlier value, and the result is judged
-                    // by the completed handler.
+                    // The supplier number is trimmed here. If anything throws, the catch below
+                    // shows the error, PONumber stays empty, and the result is judged by the
+                    // completed handler.
                     PONumber = PribeNia.Classes.clsPurchaseOrder.CreatePO(BranchConnectionString, IBTLines, SupplierInfo.CreditorsNumber.Trim(), IsConsignment);
                     lblMessage.BeginInvoke(new MethodInvoker(delegate()
                     {
@@ -779,8 +792,8 @@ namespace PribeNia
         {
             pgpProcessing.Visible = false;
 
-            // PONumber may still hold the value left by Prepare. Any non-empty value is shown and
-            // marks the order as done.
+            // PONumber is empty unless CreatePO returned a saved order's number, which is shown
+            // and marks the order as done.
             if (PONumber != string.Empty)
             {
                 PODone = true;

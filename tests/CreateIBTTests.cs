@@ -56,32 +56,32 @@ public class CreateIBTTests
     {
         string conn = Setup();
 
-        clsIBTBranch.CreateIBT(conn, Header(), Lines(), "NOSUCH", "HQ", "anna");
+        Assert.Equal("", clsIBTBranch.CreateIBT(conn, Header(), Lines(), "NOSUCH", "HQ", "anna"));
 
         Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar(Db, "SELECT COUNT(*) FROM TransfersIBTHeader")));
         Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar(Db, "SELECT COUNT(*) FROM TransfersIBTLine")));
-        Assert.Equal("IWT100,INUSE", TestDb.Scalar(Db, "SELECT Num1 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
+        // The number goes back to the pool.
+        Assert.Equal("IWT100", TestDb.Scalar(Db, "SELECT Num1 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
     }
 
     [Fact]
-    public void CreateIBT_LineFails_NumberStaysReserved_NextTransferTakesNextNumber()
+    public void CreateIBT_LineFails_NothingSaved_NextTransferTakesTheNumber()
     {
         string conn = Setup();
         List<OrderLine> bad = Lines();
         bad[1].Quantity = null;
 
-        Assert.Equal("IWT100", clsIBTBranch.CreateIBT(conn, Header(), bad, "BR2", "HQ", "anna"));
-        // The header was saved before the lines; the number is not marked used.
-        Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar(Db, "SELECT COUNT(*) FROM TransfersIBTLine")));
-        Assert.Equal("IWT100,INUSE", TestDb.Scalar(Db, "SELECT Num1 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
+        // The header was submitted before the line failed; neither stays, and the number is free.
+        Assert.Equal("", clsIBTBranch.CreateIBT(conn, Header(), bad, "BR2", "HQ", "anna"));
+        Assert.Equal("0|0", TestDb.Scalar(Db, "SELECT CONCAT_WS('|', (SELECT COUNT(*) FROM TransfersIBTHeader), (SELECT COUNT(*) FROM TransfersIBTLine))"));
+        Assert.Equal("IWT100", TestDb.Scalar(Db, "SELECT Num1 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
 
-        Assert.Equal("IWT101", clsIBTBranch.CreateIBT(conn, Header(), Lines(), "BR2", "HQ", "anna"));
-        Assert.Equal(2L, Convert.ToInt64(TestDb.Scalar(Db, "SELECT COUNT(*) FROM TransfersIBTLine WHERE IBTNumber = 'IWT101'")));
-        Assert.Equal("0", TestDb.Scalar(Db, "SELECT Num2 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
-        Assert.Equal("IWT100,INUSE", TestDb.Scalar(Db, "SELECT Num1 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
+        Assert.Equal("IWT100", clsIBTBranch.CreateIBT(conn, Header(), Lines(), "BR2", "HQ", "anna"));
+        Assert.Equal("1|2", TestDb.Scalar(Db, "SELECT CONCAT_WS('|', (SELECT COUNT(*) FROM TransfersIBTHeader), (SELECT COUNT(*) FROM TransfersIBTLine WHERE IBTNumber = 'IWT100'))"));
+        Assert.Equal("0", TestDb.Scalar(Db, "SELECT Num1 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
 
         // The next refill fills only the used slot, with the number after the last one issued.
         clsNumberPool.CheckPool(clsNumberPool.PrefixField.WarehouseTransferPrefix, clsNumberPool.NumberField.WarehouseTransferStart, clsNumberPool.NumberType.IWT, conn);
-        Assert.Equal("IWT130", TestDb.Scalar(Db, "SELECT Num2 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
+        Assert.Equal("IWT130", TestDb.Scalar(Db, "SELECT Num1 FROM NumberPool WHERE NUMBERTYPE = 'IWT'"));
     }
 }

@@ -34,7 +34,7 @@ public class IBTToPOTests : IDisposable
         TestDb.Exec("Melvinix", "INSERT INTO TransfersIBTLine (IBTNumber, PartNumber, Description, Warehouse, OHTransQty, UnitCost, Total, MarkUpTotal, TAX, IsAlias, Colour, Size, AliasItemcode) VALUES "
             + "('IBT7', 'LOT1', 'Jacket', 'WH1', 2, 20, 40, 40, 15, 1, 'RED', 'L', 'LOT1-RED-L'), ('IBT7', 'PLN1', 'Knife', 'WH1', 3, 10, 30, 30, 15, 0, NULL, NULL, NULL)");
         DateTime d = new DateTime(2024, 1, 1);
-        TestDb.Exec("Melvinix", "INSERT INTO Inventory (PartNumber, Description, StandardCost, UnitPrice, LotSize, InventoryType, OnHandQty, SpecialPriceFromDate, SpecialPriceToDate) VALUES ('LOT1', 'Jacket', 20, 50, 1, 'CLOTH', 9, @p0, @p0), ('PLN1', 'Knife', 10, 25, 0, 'BLADE', 9, @p0, @p0)", d);
+        TestDb.Exec("Melvinix", "INSERT INTO Inventory (PartNumber, Description, StandardCost, UnitPrice, LotSize, InventoryType, OnHandQty, SpecialPriceFromDate, SpecialPriceToDate, LabourTime) VALUES ('LOT1', 'Jacket', 20, 50, 1, 'CLOTH', 9, @p0, @p0, 0), ('PLN1', 'Knife', 10, 25, 0, 'BLADE', 9, @p0, @p0, 30)", d);
         TestDb.Exec("Melvinix", "INSERT INTO InventoryWarehouse (PartNumber, WareHouse, OnHandQty, LastReceivedCost) VALUES ('LOT1', 'WH1', 9, 20), ('PLN1', 'WH1', 9, 10)");
         TestDb.Exec("Melvinix", "INSERT INTO InventoryAlias (Itemcode, Alias, AliasBarcode, Colour, Size, AltCost, AltSelling, OnHandQty, LastReceivedDate, LastSellingDate) VALUES ('LOT1', 'LOT1-RED-L', '600', 'RED', 'L', 20, 50, 9, @p0, @p0)", d);
         TestDb.Exec("Melvinix", "INSERT INTO InventoryAliasWarehouse (Alias, WareHouse, OnHandQty) VALUES ('LOT1-RED-L', 'WH1', 9)");
@@ -53,6 +53,8 @@ public class IBTToPOTests : IDisposable
         frmIBTToPO form = new frmIBTToPO();
         form.IBTNumber = ibt;
         form.Show();
+        // While the check for an existing order runs, no order can be raised.
+        Assert.False(Find<Control>(form, "pgpProcessing").Visible && Find<Button>(form, "btnCreatePurchaseOrder").Enabled);
         Ui.PumpUntil(() => !Find<Control>(form, "pgpProcessing").Visible);
         Ui.Pump();
         return form;
@@ -86,6 +88,8 @@ public class IBTToPOTests : IDisposable
             Assert.Equal("LOT1,PLN1|LOT1 WH1,PLN1 WH1|LOT1-RED-L|LOT1-RED-L WH1|RED|L",
                 Rb("SELECT CONCAT_WS('|', (SELECT GROUP_CONCAT(PartNumber ORDER BY PartNumber) FROM Inventory), (SELECT GROUP_CONCAT(CONCAT_WS(' ', PartNumber, WareHouse) ORDER BY PartNumber) FROM InventoryWarehouse), "
                 + "(SELECT GROUP_CONCAT(Alias) FROM InventoryAlias WHERE Itemcode = 'LOT1'), (SELECT GROUP_CONCAT(CONCAT_WS(' ', Alias, WareHouse)) FROM InventoryAliasWarehouse), (SELECT GROUP_CONCAT(ColourCode) FROM InventoryColour WHERE Itemcode = 'LOT1'), (SELECT GROUP_CONCAT(Size) FROM InventorySize WHERE Itemcode = 'LOT1'))"));
+            Assert.Equal(30, Convert.ToInt32(Rb("SELECT LabourTime FROM Inventory WHERE PartNumber = 'PLN1'")));
+            Assert.DoesNotContain(boxes.Texts, t => t.Contains("Password"));
             string number = po.Text;
             form.Close();
 
@@ -98,7 +102,7 @@ public class IBTToPOTests : IDisposable
     }
 
     [Fact]
-    public void CustomerWithoutBranchCode_NotConfigured_ButtonDisabled()
+    public void NotConfiguredForInterBranch_ButtonDisabled()
     {
         Databases("");
         using (BoxAnswers boxes = new BoxAnswers())
@@ -114,6 +118,14 @@ public class IBTToPOTests : IDisposable
             form = Open("IBT7");
             Assert.Equal("XYZ is not configured to be part of the inter-branch processes. Please contact your adminstrator to assist.", boxes.Texts.Last());
             Assert.Equal("", Find<TextBox>(form, "textEdit6").Text);
+            form.Close();
+
+            // The receiving branch has no creditor for this branch.
+            TestDb.Exec("Melvinix", "UPDATE Customer SET BranchCode = 'REC'");
+            TestDb.Exec("TelvoZo", "DELETE FROM BranchCreditors");
+            form = Open("IBT7");
+            Assert.Equal("MEL is not configured as a supplier of REC. Please contact your adminstrator to assist.", boxes.Texts.Last());
+            Assert.False(Find<Button>(form, "btnCreatePurchaseOrder").Enabled);
         }
         Assert.Equal(0L, Convert.ToInt64(Rb("SELECT COUNT(*) FROM OrderHeader")));
     }
@@ -130,6 +142,8 @@ public class IBTToPOTests : IDisposable
         TestDb.Exec("Melvinix", "UPDATE Inventory SET LotSize = 1 WHERE PartNumber = 'PLN1'");
         TestDb.Exec("Melvinix", "INSERT INTO InventoryAlias (Itemcode, Alias, AltCost, AltSelling, LastReceivedDate, LastSellingDate) VALUES ('PLN1', 'PLN1-X', 11, 27, @p0, @p0)", d);
         TestDb.Exec(R, "INSERT INTO InventoryAlias (Itemcode, Alias, AltCost, AltSelling, LastReceivedDate, LastSellingDate) VALUES ('PLN1', 'PLN1-X', 1, 2, @p0, @p0)", d);
+        // GONE is not in this branch's inventory: there is nothing to copy, but it is ordered.
+        TestDb.Exec("Melvinix", "INSERT INTO TransfersIBTLine (IBTNumber, PartNumber, Description, OHTransQty, MarkUpTotal, TAX) VALUES ('IBT7', 'GONE', 'Gone', 1, 5, 15)");
         using (BoxAnswers boxes = new BoxAnswers())
         {
             frmIBTToPO form = Open("IBT7");
@@ -137,7 +151,7 @@ public class IBTToPOTests : IDisposable
             TextBox po = Find<TextBox>(form, "txtPONumber");
             Ui.PumpUntil(() => po.Text != "");
             Ui.Pump();
-            Assert.Equal(2L, Convert.ToInt64(Rb("SELECT COUNT(*) FROM OrderLine WHERE OrderNumber = @p0", po.Text)));
+            Assert.Equal(3L, Convert.ToInt64(Rb("SELECT COUNT(*) FROM OrderLine WHERE OrderNumber = @p0", po.Text)));
         }
         Assert.Equal("Old jacket|18", Rb("SELECT CONCAT_WS('|', Description, StandardCost) FROM Inventory WHERE PartNumber = 'LOT1'"));
         Assert.Equal("LOT1 WH9,PLN1 WH1", Rb("SELECT GROUP_CONCAT(CONCAT_WS(' ', PartNumber, WareHouse) ORDER BY PartNumber) FROM InventoryWarehouse"));

@@ -70,7 +70,7 @@ public class NumberPoolTests
         Assert.Equal("0", Slot("PORDER", 2));
 
         // Only used and reserved slots are left: no number is handed out and nothing changes.
-        Assert.Equal("", NP.GetNextItemNumber(conn, NP.NumberType.PORDER).Split(',')[0]);
+        Assert.Equal("", NP.GetNextItemNumber(conn, NP.NumberType.PORDER));
         Assert.Equal("PO100,INUSE", Slot("PORDER", 1));
         Assert.Equal("PO7,INUSE", Slot("PORDER", 3));
         Assert.Equal("IWT5", Slot("IWT", 1));

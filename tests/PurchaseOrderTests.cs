@@ -49,7 +49,8 @@ public class PurchaseOrderTests
         Assert.Equal("PO100", po);
         Assert.Equal(po, R("SELECT OrderNumber FROM OrderHeader"));
         Assert.Equal("33.34|100.02|3|MAIN|RIFLE|15|1|P1-RED", R("SELECT CONCAT_WS('|', Price, Total, Quantity, Warehouse, InventoryType, TAX, IsAlias, AliasItemcode) FROM OrderLine WHERE OrderNumber = @p0", po));
-        Assert.Equal("S1|North Branch|Main Rd|100.02|100.02|15|115.02|IBT7|1|HUNTING", R("SELECT CONCAT_WS('|', SupplierNumber, SupplierName, Address1, SubTotal, Exclusive, VAT, Inclusive, StockList, IsConsignment, WarehouseShortName) FROM OrderHeader"));
+        // S1 is vatable, so the order is not flagged as having no VAT.
+        Assert.Equal("S1|North Branch|Main Rd|100.02|100.02|15|115.02|IBT7|1|HUNTING|0", R("SELECT CONCAT_WS('|', SupplierNumber, SupplierName, Address1, SubTotal, Exclusive, VAT, Inclusive, StockList, IsConsignment, WarehouseShortName, NoVat) FROM OrderHeader"));
         Assert.Contains("Purchase Order " + po, balance);
         Assert.Contains("Exclusive: IBT 100.00, PO 100.02", balance);
         Assert.Contains("Inclusive: IBT 115.00, PO 115.02", balance);
@@ -67,7 +68,7 @@ public class PurchaseOrderTests
         string po = clsPurchaseOrder.CreatePO(conn, lines, "S1", false);
 
         Assert.Equal("PO100", po);
-        Assert.Equal("S1|45|45|6.75|51.75|IBT7|0", R("SELECT CONCAT_WS('|', SupplierNumber, SubTotal, Exclusive, VAT, Inclusive, StockList, IsConsignment) FROM OrderHeader WHERE OrderNumber = @p0", po));
+        Assert.Equal("S1|45|45|6.75|51.75|IBT7|0|0", R("SELECT CONCAT_WS('|', SupplierNumber, SubTotal, Exclusive, VAT, Inclusive, StockList, IsConsignment, NoVat) FROM OrderHeader WHERE OrderNumber = @p0", po));
         Assert.Equal("P1 10 30 3 15 MAIN,Q1 7.5 15 2 15 MAIN", R("SELECT GROUP_CONCAT(CONCAT_WS(' ', PartNumber, Price, Total, Quantity, TAX, Warehouse) ORDER BY PartNumber) FROM OrderLine WHERE OrderNumber = @p0", po));
         Assert.Equal("5|4|7|2|3", R("SELECT CONCAT_WS('|', (SELECT OnOrderQty FROM InventoryWarehouse WHERE PartNumber = 'P1' AND WareHouse = 'MAIN'), (SELECT OnOrderQty FROM Inventory WHERE PartNumber = 'P1'), (SELECT OnOrderQty FROM InventoryAlias WHERE Alias = 'P1-RED'), (SELECT OnOrderQty FROM InventoryWarehouse WHERE PartNumber = 'Q1'), (SELECT OnOrderQty FROM Inventory WHERE PartNumber = 'Q1'))"));
         Assert.Equal("0", Slot1());
@@ -106,10 +107,12 @@ public class PurchaseOrderTests
         using (BoxAnswers answers = new BoxAnswers())
         {
             string balance;
-            clsPurchaseOrder.CreatePO(conn, new TransfersIBTHeader { IBTNumber = "IBT7" }, new List<TransfersIBTLine> { Line("P1", 3, 0, 30, 15) }, "NOSUCH", false, out balance);
-            clsPurchaseOrder.CreatePO(conn, new List<TransfersIBTLine> { Line("P1", 3, 0, 30, 15) }, "NOSUCH", false);
+            // No order number is returned, and the reserved one goes back to the pool.
+            Assert.Equal("", clsPurchaseOrder.CreatePO(conn, new TransfersIBTHeader { IBTNumber = "IBT7" }, new List<TransfersIBTLine> { Line("P1", 3, 0, 30, 15) }, "NOSUCH", false, out balance));
+            Assert.Equal("", clsPurchaseOrder.CreatePO(conn, new List<TransfersIBTLine> { Line("P1", 3, 0, 30, 15) }, "NOSUCH", false));
             boxes = answers.Texts;
         }
+        Assert.Equal("PO100", Slot1());
 
         Assert.Equal(2, boxes.Count);
         Assert.All(boxes, b => Assert.Contains("Object reference", b));

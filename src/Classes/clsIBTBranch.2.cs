@@ -12,12 +12,12 @@ namespace PribeNia.Classes
     public static class clsIBTBranch
     {
         /// <summary>
-        /// Returns the transfer number. An empty string means no number was reserved. Any exception
-        /// inside is caught, so a non-empty return does not prove the header and lines were saved.
+        /// Returns the transfer number. An empty string means nothing was saved. Any exception
+        /// inside is caught, and a reserved number then goes back to the pool.
         /// </summary>
         public static string CreateIBT(string ConnectionString, OrderHeader orderH, List<OrderLine> orderLines, string CustomerNumber,string RequestingBranchCode, string UserName)
         {
-            int ThisID;
+            int ThisID = 0;
             string strIBTNum = string.Empty;
             double dSubTotal = 0, dVat = 0, dTotal = 0;
             Customer thisCustomer = new Customer();
@@ -72,8 +72,10 @@ namespace PribeNia.Classes
                         Notes = orderH.Notes
                     };
 
-                    // The header is saved first and on its own, so it can exist without lines if
-                    // the line insert fails.
+                    // The header is saved first, in the transaction that the lines commit, so it
+                    // cannot exist without lines if the line insert fails.
+                    thisDC.Connection.Open();
+                    thisDC.Transaction = thisDC.Connection.BeginTransaction();
                     thisDC.TransfersIBTHeaders.InsertOnSubmit(thisIBTHeader);
                     thisDC.SubmitChanges();
 
@@ -109,12 +111,18 @@ namespace PribeNia.Classes
 
                     thisDC.TransfersIBTLines.InsertAllOnSubmit(TransfersIBTLines);
                     thisDC.SubmitChanges();
+                    thisDC.Transaction.Commit();
 
-                    // The slot is released only after both inserts succeed. On failure it stays
-                    // marked INUSE and is not handed out again.
+                    // The slot is marked used only after both inserts succeed. On failure its
+                    // number is written back, so it is handed out again.
                     clsNumberPool.SetAsUsedPoolNumber(ThisID, clsNumberPool.NumberType.IWT, ConnectionString);
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    if (ThisID > 0)
+                        clsNumberPool.CancelPoolNumber(strIBTNum, ThisID, clsNumberPool.NumberType.IWT, ConnectionString);
+                    strIBTNum = string.Empty;
+                }
             }
             return strIBTNum;
         }

@@ -1,9 +1,10 @@
 /*
  * Builds a stock transfer from a sales order, with its number from the pool (clsNumberPool in
  * clsNumberPool.cs). CreateIBT reads the customer, reserves a transfer number, saves a
- * TransfersIBTHeader and then one TransfersIBTLine per order line, and marks the pool number used
- * only after both saves. Pool calls have a fixed order: CheckPool, then GetNextItemNumber, then
- * SetAsUsedPoolNumber with the index taken from the value GetNextItemNumber returned.
+ * TransfersIBTHeader and then one TransfersIBTLine per order line in one transaction, and marks the
+ * pool number used only after both saves. Pool calls have a fixed order: CheckPool, then
+ * GetNextItemNumber, then SetAsUsedPoolNumber with the index taken from the value GetNextItemNumber
+ * returned, or CancelPoolNumber when the transfer could not be saved.
  */
 using System;
 using System.Collections.Generic;
@@ -19,14 +20,15 @@ namespace PribeNia.Classes
         /// <summary>
         /// Copies header totals, notes and order number from orderH, and address, name and VAT
         /// details from the customer found by CustomerNumber. Any exception inside the using block
-        /// is caught and ignored, so the caller only learns of failure through the returned number.
+        /// is caught: nothing is saved, a reserved number goes back to the pool and the returned
+        /// number is empty, which is how the caller learns of failure.
         /// </summary>
         public static string CreateIBT(string ConnectionString, OrderHeader orderH, List<OrderLine> orderLines,
                                       string CustomerNumber, string RequestingBranchCode, string UserName)
         {
             Customer customer = new Customer();
             string strIBT = string.Empty;
-            int intPoolIndex;
+            int intPoolIndex = 0;
 
             using (BranchTablesDataContext dc = new BranchTablesDataContext(ConnectionString))
             {
@@ -40,7 +42,7 @@ namespace PribeNia.Classes
                     System.Threading.Thread.Sleep(500);
                     // The pool value is expected as "number,index". When the lookup fails it is an
                     // empty string, Split gives a single element, reading the index throws, and
-                    // the method returns an empty string because strIBT was never reassigned.
+                    // the method returns an empty string.
                     strIBT = clsNumberPool.GetNextItemNumber(ConnectionString, clsNumberPool.NumberType.IWT);
                     System.Threading.Thread.Sleep(500);
 
@@ -71,7 +73,7 @@ namespace PribeNia.Classes
                     ibth.UserName = UserName;
                     ibth.VAT = orderH.VAT;
                     // Vatable is nullable here; .Value throws InvalidOperationException when it is
-                    // null, which the catch absorbs.
+                    // null, and the catch ends the method.
                     ibth.Vatable = customer.Vatable.Value;
                     ibth.TransactionCancelled = false;
                     ibth.CancelReason = "";
@@ -86,7 +88,10 @@ namespace PribeNia.Classes
                     ibth.IsConsignment = false;
                     ibth.Notes = orderH.Notes;
 
-                    // The header is submitted on its own before any lines are built.
+                    // The header is submitted before any lines are built, in the transaction that
+                    // the lines commit, so a failed line leaves no header behind.
+                    dc.Connection.Open();
+                    dc.Transaction = dc.Connection.BeginTransaction();
                     dc.TransfersIBTHeaders.InsertOnSubmit(ibth);
                     dc.SubmitChanges();
 
@@ -125,16 +130,20 @@ namespace PribeNia.Classes
 
                     dc.TransfersIBTLines.InsertAllOnSubmit(lstLines);
                     dc.SubmitChanges();
+                    dc.Transaction.Commit();
 
                     // Reached only when both SubmitChanges calls succeed, so the number is marked
                     // used only after header and lines are saved.
                     clsNumberPool.SetAsUsedPoolNumber(intPoolIndex, clsNumberPool.NumberType.IWT, ConnectionString);
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    if (intPoolIndex > 0)
+                        clsNumberPool.CancelPoolNumber(strIBT, intPoolIndex, clsNumberPool.NumberType.IWT, ConnectionString);
+                    strIBT = string.Empty;
+                }
             }
 
-            // Once the number has been split out of the pool value it is returned even if a later
-            // step threw.
             return strIBT;
         }
 

@@ -141,7 +141,8 @@ namespace PribeNia.Classes
             return strtempNum;
         }
         /// <summary>
-        /// Finds the free slot with the smallest number. X receives its 1-based position.
+        /// Finds the free slot with the smallest number. X receives its 1-based position. With no
+        /// free slot, or no pool row for the type, it throws and GetNextItemNumber returns "".
         /// </summary>
         private static string GetNumber(string ConnectionString, NumberType ThisNumberType, out int X)
         {
@@ -210,7 +211,7 @@ namespace PribeNia.Classes
                     strEndNum = strtempNum;
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return strEndNum;
         }
         /// <summary>

@@ -15,12 +15,12 @@ namespace PribeNia.Classes
     public static partial class clsPurchaseOrder
     {
         /// <summary>
-        /// Returns the order number. An error is shown to the user instead of thrown, and the
-        /// return value may then hold a number that was never saved.
+        /// Returns the order number. An error is shown to the user instead of thrown; nothing is
+        /// then saved, a reserved number goes back to the pool and the return value is empty.
         /// </summary>
         public static string CreatePO(string ConnectionString, List<TransfersIBTLine> IBTLines, string SupplierNumber, bool IsConsignment)
         {
-            int ThisID;
+            int ThisID = 0;
             string strPOrderNum = string.Empty;
             double dSubTotal=0, dVat=0, dTotal=0;
             Supplier thisSupplier = new Supplier();
@@ -63,7 +63,7 @@ namespace PribeNia.Classes
                         GRV = false,
                         Closed = false,
                         WarehouseShortName = "HUNTING",
-                        NoVat = thisSupplier.Vatable,
+                        NoVat = !thisSupplier.Vatable,
                         PPO = false,
                         EDDate = DateTime.Now.AddDays(14),
                         Cancelled = false,
@@ -128,25 +128,31 @@ namespace PribeNia.Classes
                     dVat = orderHeader.VAT;
                     orderHeader.Inclusive = orderHeader.SubTotal + orderHeader.VAT;
                     dTotal = orderHeader.Inclusive;
+                    thisDC.Connection.Open();
+                    thisDC.Transaction = thisDC.Connection.BeginTransaction();
                     thisDC.OrderHeaders.InsertOnSubmit(orderHeader);
                     thisDC.OrderLines.InsertAllOnSubmit(OrderLines);
 
                     // On-order quantities are raised only after the order is saved. These updates
-                    // run as separate commands, so a failure partway leaves some parts already
-                    // raised.
+                    // run as separate commands in the order's transaction, so a failure partway
+                    // leaves neither the order nor any raised quantity.
                     thisDC.SubmitChanges();
 
                     foreach (OrderLine OLine in OrderLines)
                     {
-                        thisDC.ExecuteCommand("UPDATE InventoryWarehouse set OnOrderQty = OnOrderQty + {0} WHERE PartNumber = {1} AND WareHouse = {2} ", OLine.Quantity, OLine.PartNumber, OLine.Warehouse);
+                        if (OLine.Warehouse != null) thisDC.ExecuteCommand("UPDATE InventoryWarehouse set OnOrderQty = OnOrderQty + {0} WHERE PartNumber = {1} AND WareHouse = {2} ", OLine.Quantity, OLine.PartNumber, OLine.Warehouse);
                         thisDC.ExecuteCommand("UPDATE Inventory set OnOrderQty = OnOrderQty + {0}, LastActionDate = GETDATE() WHERE PartNumber = {1}", OLine.Quantity, OLine.PartNumber);
                         if (OLine.IsAlias) { thisDC.ExecuteCommand("UPDATE InventoryAlias SET OnOrderQty = OnOrderQty + {0} WHERE Alias = {1}", OLine.Quantity, OLine.AliasItemcode); }
                     }
+                    thisDC.Transaction.Commit();
                     clsNumberPool.SetAsUsedPoolNumber(ThisID, clsNumberPool.NumberType.PORDER, ConnectionString);
                 }
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Inter Branch", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    if (ThisID > 0)
+                        clsNumberPool.CancelPoolNumber(strPOrderNum, ThisID, clsNumberPool.NumberType.PORDER, ConnectionString);
+                    strPOrderNum = string.Empty;
                 }
             }
             return strPOrderNum;

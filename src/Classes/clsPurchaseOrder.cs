@@ -3,7 +3,8 @@
  * already exists for a transfer. CreatePO reserves an order number from the PORDER pool, builds
  * one order line per transfer line at a rounded-up per-unit cost, rebuilds the header totals from
  * those lines and compares them with the transfer's totals. It then saves header and lines
- * together, raises on-order quantities with direct SQL and marks the pool number used. The lookup
+ * together, raises on-order quantities with direct SQL in the same transaction and marks the pool
+ * number used. The lookup
  * methods match the transfer number against StockList or a goods receipt's InvoiceNo, with or
  * without an "IBT" prefix.
  */
@@ -35,8 +36,8 @@ namespace PribeNia.Classes
 
         /// <summary>
         /// BalanceMessage is empty unless the rebuilt totals differ from the transfer's totals; the
-        /// order is saved either way. Any exception shows a warning box, and the method still
-        /// returns whatever order number had been reserved.
+        /// order is saved either way. Any exception shows a warning box, saves nothing, puts a
+        /// reserved number back in the pool and returns an empty order number.
         /// </summary>
         public static string CreatePO(string ConnectionString, TransfersIBTHeader IBTH, List<TransfersIBTLine> IBTLines,
                                       string SupplierNumber, bool IsConsignment, out string BalanceMessage)
@@ -44,7 +45,7 @@ namespace PribeNia.Classes
             BalanceMessage = "";
             Supplier supplier = new Supplier();
             string strPONumber = string.Empty;
-            int intPoolIndex;
+            int intPoolIndex = 0;
 
             using (BranchTablesDataContext dc = new BranchTablesDataContext(ConnectionString))
             {
@@ -91,7 +92,7 @@ namespace PribeNia.Classes
                     ohead.GRV = false;
                     ohead.Closed = false;
                     ohead.WarehouseShortName = "HUNTING";
-                    ohead.NoVat = supplier.Vatable;
+                    ohead.NoVat = !supplier.Vatable;
                     ohead.PPO = false;
                     ohead.EDDate = DateTime.Now.AddDays(14);
                     ohead.Cancelled = false;
@@ -194,8 +195,10 @@ namespace PribeNia.Classes
                             string.Join("\r\n", balDiffs) +
                             "\r\n\r\nThe IBT was probably processed before its totals were recalculated. Check the PO against the IBT.";
 
-                    // Header and lines go in a single SubmitChanges, so they are saved together or
-                    // not at all.
+                    // Header and lines go in a single SubmitChanges, in the transaction that the
+                    // on-order updates below commit, so all are saved together or not at all.
+                    dc.Connection.Open();
+                    dc.Transaction = dc.Connection.BeginTransaction();
                     dc.OrderHeaders.InsertOnSubmit(ohead);
                     dc.OrderLines.InsertAllOnSubmit(lstLines);
                     dc.SubmitChanges();
@@ -204,10 +207,11 @@ namespace PribeNia.Classes
                     foreach (OrderLine ol in lstLines)
                     {
                         // ExecuteCommand passes the {0}-style values as SQL parameters and runs
-                        // each statement straight away, separate from the SubmitChanges above. A
-                        // null Warehouse matches no InventoryWarehouse row, so only the Inventory
-                        // total rises.
-                        dc.ExecuteCommand("UPDATE InventoryWarehouse set OnOrderQty = OnOrderQty + {0} WHERE PartNumber = {1} AND WareHouse = {2} ", ol.Quantity, ol.PartNumber, ol.Warehouse);
+                        // each statement straight away, in the transaction of the SubmitChanges
+                        // above. A null Warehouse would match no InventoryWarehouse row and cannot be
+                        // sent as a parameter, so only the Inventory total rises.
+                        if (ol.Warehouse != null)
+                            dc.ExecuteCommand("UPDATE InventoryWarehouse set OnOrderQty = OnOrderQty + {0} WHERE PartNumber = {1} AND WareHouse = {2} ", ol.Quantity, ol.PartNumber, ol.Warehouse);
                         dc.ExecuteCommand("UPDATE Inventory set OnOrderQty = OnOrderQty + {0}, LastActionDate = GETDATE() WHERE PartNumber = {1}", ol.Quantity, ol.PartNumber);
 
                         // Alias items also get their own on-order quantity raised
@@ -219,11 +223,15 @@ namespace PribeNia.Classes
 
                     // The pool number is marked used only after the order and every on-order
                     // update have gone through.
+                    dc.Transaction.Commit();
                     clsNumberPool.SetAsUsedPoolNumber(intPoolIndex, clsNumberPool.NumberType.PORDER, ConnectionString);
                 }
                 catch (Exception ex)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Inter Branch", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    if (intPoolIndex > 0)
+                        clsNumberPool.CancelPoolNumber(strPONumber, intPoolIndex, clsNumberPool.NumberType.PORDER, ConnectionString);
+                    strPONumber = string.Empty;
                 }
             }
 
