@@ -105,9 +105,9 @@ namespace PribeNia
                 string DNSUrl = brn == null ? "" : brn.DNSUrl;
                 ReturnConnString = brnConnString;
 
-                // When the DNS name resolves, its address replaces the host in whichever string
-                // was chosen above, including a local one.
-                if (DNSUrl != "")
+                // When the DNS name resolves, its address replaces the host in the string chosen
+                // above, unless that is the local one.
+                if (DNSUrl != "" && brnConnString != brn.ConnectionStringLocal)
                 {
                     IPAddress DNSIPAddress = null;
 
@@ -140,7 +140,7 @@ namespace PribeNia
                 string DNSUrl = Brn == null ? "" : Brn.DNSUrl;
                 ReturnConnString = brnConnString;
 
-                if (DNSUrl != "")
+                if (DNSUrl != "" && brnConnString != Brn.ConnectionStringLocal)
                 {
                     IPAddress DNSIPAddress = null;
 
@@ -179,15 +179,11 @@ namespace PribeNia
             if (CompareResult != 0)
             {
                 string NewDataSourceString = "Data Source=" + sIP + "," + port + ";";
-                // Only segments 1 to 4 are copied, so the input must have at least five segments,
-                // and any after the fifth are left out. For example, "Data Source=srv,1433;Initial
-                // Catalog=Db;User ID=u;Password=p" with a different address becomes "Data
+                // Every segment after the first is copied. For example, "Data Source=srv,1433;
+                // Initial Catalog=Db;User ID=u;Password=p" with a different address becomes "Data
                 // Source=<ip>,1433;Initial Catalog=Db;User ID=u;Password=p".
                 string NewConnectionString = NewDataSourceString
-                    + connsplitstring[1].ToString() + ";"
-                    + connsplitstring[2].ToString() + ";"
-                    + connsplitstring[3].ToString() + ";"
-                    + connsplitstring[4].ToString();
+                    + string.Join(";", connsplitstring, 1, connsplitstring.Length - 1);
                 ReturnString = NewConnectionString;
             }
             return ReturnString;
@@ -205,20 +201,20 @@ namespace PribeNia
             using (InterBranchDataContext dcIbrn = new InterBranchDataContext(GetSyncServerConnString()))
             {
                 BranchConnection UpdateRecord = new BranchConnection();
-                // ToBCode must name an existing branch that has a creditor linked to
-                // FromBranchCode, because both lookup results are dereferenced.
+                // When ToBCode names no branch, or the branch has no creditor linked to
+                // FromBranchCode, the SupplierId stays empty.
                 UpdateRecord = (from x in dcIbrn.BranchConnections
                                 where x.BranchCode.Trim() == ToBCode.Trim()
                                 select x).FirstOrDefault();
                 List<BranchCreditor> CreditorList = new List<BranchCreditor>();
-                CreditorList = UpdateRecord.BranchCreditors.ToList();
+                CreditorList = UpdateRecord == null ? new List<BranchCreditor>() : UpdateRecord.BranchCreditors.ToList();
                 BranchCreditor oCreditor = new BranchCreditor();
                 // All creditors of the branch are loaded first and filtered in memory. When
                 // several are linked to the same code, the first one wins.
                 oCreditor = (from x in CreditorList
                              where x.LinkedBranchCode.Trim() == FromBranchCode.Trim()
                              select x).FirstOrDefault();
-                sSupplierId = oCreditor.CreditorsNumber;
+                sSupplierId = oCreditor == null ? string.Empty : oCreditor.CreditorsNumber;
             }
             return sSupplierId;
         }

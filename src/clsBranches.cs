@@ -3,8 +3,9 @@
  * strings from them. GetSyncServerConnString picks the central database: the local master when
  * this machine is that master or can ping it and the database exists there, otherwise the group
  * server. Branch lookups use that string, and GetConnectionString swaps in a DNS-resolved address
- * when the branch has a DNSUrl. The string helpers assume a fixed layout: segment 0 is "Data
- * Source=server,port" and segment 1 is "Initial Catalog=name".
+ * when the branch has a DNSUrl, unless the branch's local string was chosen. The string helpers
+ * assume a fixed layout: segment 0 is "Data Source=server,port" and segment 1 is "Initial
+ * Catalog=name".
  */
 using System;
 using System.Collections.Generic;
@@ -81,8 +82,9 @@ namespace PribeNia
                     : branch.DNSUrl;
 
                 SQLConString = branchConnection;
-                // If the DNS name fails to resolve, the branch server string is kept unchanged.
-                if (DNS != "")
+                // A chosen local string is kept; so is the branch server string if the DNS name
+                // fails to resolve.
+                if (DNS != "" && branchConnection != MelvinixDataLib.BranchSecret.Reveal(branch.ConnectionStringLocal))
                 {
                     IPAddress ipResolver = null;
                     if (NETDNS.GetResolvedConnecionIPAddress(DNS, ref ipResolver))
@@ -110,7 +112,7 @@ namespace PribeNia
                     : branch.DNSUrl;
 
                 SQLConString = branchConnection;
-                if (DNS != "")
+                if (DNS != "" && branchConnection != MelvinixDataLib.BranchSecret.Reveal(branch.ConnectionStringLocal))
                 {
                     IPAddress ipResolver = null;
                     if (NETDNS.GetResolvedConnecionIPAddress(DNS, ref ipResolver))
@@ -139,9 +141,8 @@ namespace PribeNia
             if (sOldServer.CompareTo(NewIp) != 0)
             {
                 string sAddress = "Data Source=" + NewIp + "," + sSQLPort + ";";
-                // The rebuilt string keeps the old port and only segments 1 to 4, so the input
-                // needs at least five segments.
-                NewConn = sAddress + sLNew[1].ToString() + ";" + sLNew[2].ToString() + ";" + sLNew[3].ToString() + ";" + sLNew[4].ToString();
+                // The rebuilt string keeps the old port and every segment after the first.
+                NewConn = sAddress + string.Join(";", sLNew, 1, sLNew.Length - 1);
             }
 
             return NewConn;
@@ -155,15 +156,15 @@ namespace PribeNia
             {
                 BranchConnection bdata = new BranchConnection();
                  // Finds the receiving branch, then its creditor entry linked to the sending
-                 // branch, and returns that entry's CreditorsNumber; both lookups are expected to
-                 // find a row.
+                 // branch, and returns that entry's CreditorsNumber; an unknown branch or no linked
+                 // creditor gives an empty number.
                  bdata = ibCon.BranchConnections.Where(x => x.BranchCode.Trim() == ToBCode.Trim()).FirstOrDefault(); 
                 List<BranchCreditor> BC = new List<BranchCreditor>();                
-                 BC = bdata.BranchCreditors.ToList(); 
+                 BC = bdata == null ? new List<BranchCreditor>() : bdata.BranchCreditors.ToList(); 
                 BranchCreditor bcc = new BranchCreditor();
                  bcc = BC.Where(x => x.LinkedBranchCode.Trim() == FromBranchCode.Trim()).FirstOrDefault();
 
-                SupplierNumber = bcc.CreditorsNumber;
+                SupplierNumber = bcc == null ? string.Empty : bcc.CreditorsNumber;
             }
             return SupplierNumber;
         }

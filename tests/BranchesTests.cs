@@ -51,11 +51,14 @@ public class BranchesTests
         Assert.Equal(8, clsBranches.GetBranchConnections(" BRB ").ID);
         Assert.Equal(new[] { "Bravo", "Zulu" }, clsBranches.GetBranchListGroup().Select(x => x.BranchName));
         Assert.Equal(TestDb.Conn("Melvinix"), clsBranches.GetConnectionString(7));
-        // DNSUrl localhost: the Data Source becomes its address and segments after the fifth go.
-        Assert.Equal(TestDb.Conn("BranchB"), clsBranches.GetConnectionString(8));
-        Assert.Equal(TestDb.Conn("BranchB"), clsBranches.GetConnectionString("BRB"));
+        // DNSUrl localhost: only the Data Source's address changes; every later segment stays.
+        Assert.Equal(TestDb.Conn("BranchB") + ";Pooling=false", clsBranches.GetConnectionString(8));
+        Assert.Equal(TestDb.Conn("BranchB") + ";Pooling=false", clsBranches.GetConnectionString("BRB"));
         Assert.Equal("CR-A", clsBranches.GetBranchSupplierNumber("BRB", "BRA"));
         Assert.Equal("CR-B", clsBranches.GetBranchSupplierNumber(" BRA", "BRB "));
+        // No creditor linked to the sending branch, or an unknown receiving branch: no supplier number.
+        Assert.Equal("", clsBranches.GetBranchSupplierNumber("BRC", "BRA"));
+        Assert.Equal("", clsBranches.GetBranchSupplierNumber("NOPE", "BRA"));
     }
 
     [Fact]
@@ -80,6 +83,8 @@ public class BranchesTests
         Assert.True(clsBranches.CheckDatabaseExists(conn, name));
         Assert.False(clsBranches.CheckDatabaseExists(conn, name + "Missing"));
         Assert.True(clsBranches.IsPortOpen(conn));
+        // A four-segment string gets the new address and keeps the rest.
+        Assert.Equal("Data Source=127.0.0.1,1433;Initial Catalog=Db;User ID=u;Password=p", clsBranches.BuildConnectionString("Data Source=srv,1433;Initial Catalog=Db;User ID=u;Password=p", IPAddress.Loopback));
         TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
         closed.Start();
         int port = ((IPEndPoint)closed.LocalEndpoint).Port;
