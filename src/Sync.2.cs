@@ -517,12 +517,8 @@ namespace PribeNia
                         // Every value goes in as a parameter, so no number or date depends on the
                         // current culture. Clearance is written as 0 or 1. Any exception is
                         // rethrown, so the caller knows when no row changed.
-                        db.ExecuteCommand("UPDATE Inventory SET StandardCost = {0}" +
-                                          ", LastReceivedCost = {0} , UnitPrice = {1}" +
-                                          ", Clearance = {2}" +
-                                          ", SpecialPrice = {3}" +
-                                          ", SpecialPriceFromDate = {4}, SpecialPriceToDate = {5} " +
-                                          " WHERE PartNumber = {6}", Cost, Selling, Convert.ToInt32(Clearance), SpecialPrice, SpecialFrom, SpecialTo, ItemCode);
+                        db.ExecuteCommand("UPDATE Inventory SET StandardCost = {0}, LastReceivedCost = {0} , UnitPrice = {1}, Clearance = {2}, SpecialPrice = {3}" +
+                                          ", SpecialPriceFromDate = {4}, SpecialPriceToDate = {5} WHERE PartNumber = {6}", Cost, Selling, Convert.ToInt32(Clearance), SpecialPrice, SpecialFrom, SpecialTo, ItemCode);
                     }
                 }
                 catch (Exception)
@@ -544,8 +540,7 @@ namespace PribeNia
                     {
                         // All four values are parameters, and the row must match on both
                         // ItemCode and Alias. Any failure is rethrown.
-                        db.ExecuteCommand("UPDATE InventoryAlias SET AltCost = {0}" +
-                                          ", AltSelling = {1}" +
+                        db.ExecuteCommand("UPDATE InventoryAlias SET AltCost = {0}, AltSelling = {1}" +
                                           " WHERE Itemcode = {2} AND Alias = {3}", Cost, Selling, ItemCode, Alias);
                     }
                 }
