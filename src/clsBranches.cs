@@ -27,7 +27,6 @@ namespace PribeNia
         {
             try{
             InterBranchDataContext ibCon = new InterBranchDataContext(GetSyncServerConnString());
-            BranchConnection connection = new BranchConnection();
             // Returns null when no branch has this ID.
             return ibCon.BranchConnections.Where(Branch => Branch.ID == ID).FirstOrDefault();
             }
@@ -55,7 +54,6 @@ namespace PribeNia
             try
             {
                 InterBranchDataContext ibCon = new InterBranchDataContext(GetSyncServerConnString());
-                BranchConnection connection = new BranchConnection();
                 // Both codes are trimmed, so padding in the stored code does not stop a match;
                 // returns null when nothing matches.
                 return ibCon.BranchConnections.Where(Branch => Branch.BranchCode.Trim() == BranchCode.Trim()).FirstOrDefault();
@@ -86,9 +84,9 @@ namespace PribeNia
                 // fails to resolve.
                 if (DNS != "" && branchConnection != MelvinixDataLib.BranchSecret.Reveal(branch.ConnectionStringLocal))
                 {
-                    IPAddress ipResolver = null;
-                    if (NETDNS.GetResolvedConnecionIPAddress(DNS, ref ipResolver))
-                    { SQLConString = BuildConnectionString(branchConnection, ipResolver); }
+                    IPAddress resolvedIP = null;
+                    if (NETDNS.GetResolvedConnecionIPAddress(DNS, ref resolvedIP))
+                    { SQLConString = BuildConnectionString(branchConnection, resolvedIP); }
                 }
             }
             return SQLConString;
@@ -114,9 +112,9 @@ namespace PribeNia
                 SQLConString = branchConnection;
                 if (DNS != "" && branchConnection != MelvinixDataLib.BranchSecret.Reveal(branch.ConnectionStringLocal))
                 {
-                    IPAddress ipResolver = null;
-                    if (NETDNS.GetResolvedConnecionIPAddress(DNS, ref ipResolver))
-                    { SQLConString = BuildConnectionString(branchConnection, ipResolver); }
+                    IPAddress resolvedIP = null;
+                    if (NETDNS.GetResolvedConnecionIPAddress(DNS, ref resolvedIP))
+                    { SQLConString = BuildConnectionString(branchConnection, resolvedIP); }
                 }
             }
             return SQLConString;
@@ -171,18 +169,18 @@ namespace PribeNia
 
         public static bool CheckDatabaseExists(string conString, string dataBase)
         {
-            string sqlCreateDBQuery;
+            string sqlQuery;
             bool result = false;
 
             // Pointing the same server at master lets the query see every database on it.
             string strMasterDBConString = ReplaceConnectionStringDBName(conString, "master");
-            sqlCreateDBQuery = "SELECT * FROM master.dbo.sysdatabases WHERE name = @name";
+            sqlQuery = "SELECT * FROM master.dbo.sysdatabases WHERE name = @name";
             
 
             using (SqlConnection tmpConn = new SqlConnection(strMasterDBConString))
             {
                 tmpConn.Open();
-                using (SqlCommand sqlCmd = new SqlCommand(sqlCreateDBQuery, tmpConn))
+                using (SqlCommand sqlCmd = new SqlCommand(sqlQuery, tmpConn))
                 {
                     // The name is sent as a parameter, and a null name is sent as an empty string.
                     sqlCmd.Parameters.AddWithValue("@name", dataBase ?? string.Empty);

@@ -285,7 +285,7 @@ namespace PribeNia.Classes
                     thisConnection.Open();
                     // Stores the number after the last one issued, so the next refill continues
                     // the sequence.
-                    string sqlCommand4 = "Update Parameters Set " + ThisNumberField + " = " + (intNumber + 1) + " WHERE [ID] = " + intID + "" ?? "";
+                    string sqlCommand4 = "Update Parameters Set " + ThisNumberField + " = " + (intNumber + 1) + " WHERE [ID] = " + intID;
                     SqlCommand thisCommand4 = new SqlCommand(sqlCommand4, thisConnection);
                     thisCommand4.CommandType = CommandType.Text;
                     thisCommand4.ExecuteNonQuery();
