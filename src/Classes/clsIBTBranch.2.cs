@@ -35,9 +35,9 @@ namespace PribeNia.Classes
                     // kept so that this slot can be marked used later.
                     strIBTNum = clsNumberPool.GetNextItemNumber(ConnectionString, clsNumberPool.NumberType.IWT);
                     System.Threading.Thread.Sleep(500);
-                    string[] thiriBTNum = strIBTNum.Split(',');
-                    strIBTNum = thiriBTNum[0].ToString();
-                    ThisID = Convert.ToInt32(thiriBTNum[1].ToString());
+                    string[] poolParts = strIBTNum.Split(',');
+                    strIBTNum = poolParts[0].ToString();
+                    ThisID = Convert.ToInt32(poolParts[1].ToString());
 
                     TransfersIBTHeader thisIBTHeader = new TransfersIBTHeader()
                     {

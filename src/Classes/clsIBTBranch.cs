@@ -46,11 +46,11 @@ namespace PribeNia.Classes
                     strIBT = clsNumberPool.GetNextItemNumber(ConnectionString, clsNumberPool.NumberType.IWT);
                     System.Threading.Thread.Sleep(500);
 
-                    string[] includes = strIBT.Split(',');
-                    strIBT = includes[0].ToString();
+                    string[] poolParts = strIBT.Split(',');
+                    strIBT = poolParts[0].ToString();
                     // This pool index, not the transfer number, is what SetAsUsedPoolNumber needs
                     // at the end.
-                    intPoolIndex = Convert.ToInt32(includes[1].ToString());
+                    intPoolIndex = Convert.ToInt32(poolParts[1].ToString());
 
                     TransfersIBTHeader ibth = new TransfersIBTHeader();
                     ibth.Address1 = customer.Address1 != null ? customer.Address1 : "";

@@ -36,9 +36,9 @@ namespace PribeNia.Classes
                     System.Threading.Thread.Sleep(500);
                     strPOrderNum = clsNumberPool.GetNextItemNumber(ConnectionString, clsNumberPool.NumberType.PORDER);
                     System.Threading.Thread.Sleep(500);
-                    string[] thiriBTNum = strPOrderNum.Split(',');
-                    strPOrderNum = thiriBTNum[0].ToString();
-                    ThisID = Convert.ToInt32(thiriBTNum[1].ToString());
+                    string[] poolParts = strPOrderNum.Split(',');
+                    strPOrderNum = poolParts[0].ToString();
+                    ThisID = Convert.ToInt32(poolParts[1].ToString());
 
                     OrderHeader orderHeader = new OrderHeader()
                     {

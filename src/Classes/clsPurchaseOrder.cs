@@ -64,9 +64,9 @@ namespace PribeNia.Classes
 
                     // The pool value is split as "number,index"; an empty value from a failed
                     // lookup throws on the index and ends the method with an empty number.
-                    string[] includes = strPONumber.Split(',');
-                    strPONumber = includes[0].ToString();
-                    intPoolIndex = Convert.ToInt32(includes[1].ToString());
+                    string[] poolParts = strPONumber.Split(',');
+                    strPONumber = poolParts[0].ToString();
+                    intPoolIndex = Convert.ToInt32(poolParts[1].ToString());
 
                     OrderHeader ohead = new OrderHeader();
                     ohead.OrderNumber = strPONumber;
