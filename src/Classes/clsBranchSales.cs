@@ -383,7 +383,6 @@ namespace PribeNia.Classes
            using (InterBranchDataContext ctx = new InterBranchDataContext(con))
            {
               
-               List<InventoryS> aliasList = new List<InventoryS>();
                // Each predicate starts as always-true, so a filter left unset adds no condition.
                var predGroup = PredicateBuilder.True<InventoryS>();
                var predType = PredicateBuilder.True<InventoryS>();
@@ -480,7 +479,6 @@ namespace PribeNia.Classes
                List<OrderList> OLL = new List<OrderList>();
                using (InterBranchDataContext ctx = new InterBranchDataContext(con))
                {
-                   List<InventoryS> aliasList = new List<InventoryS>();
 
                    var predGroup = PredicateBuilder.True<InventoryS>();
                    var predType = PredicateBuilder.True<InventoryS>();

@@ -66,7 +66,6 @@ namespace PribeNia.Classes
                     ibth.Inclusive = orderH.Inclusive;
                     ibth.Markup = 0;
                     ibth.MarkupPerc = 0;
-                    ibth.Notes = "";
                     ibth.OrderNumber = orderH.OrderNumber;
                     ibth.Processed = false;
                     ibth.TransactionClosed = true;
@@ -83,9 +82,7 @@ namespace PribeNia.Classes
                     ibth.BranchGRVNumber = "NA";
                     ibth.IsConsignment = false;
                     ibth.IsSaved = true;
-                    ibth.Vatable = customer.Vatable.Value;
                     ibth.VATNumber = customer.VatNumber;
-                    ibth.IsConsignment = false;
                     ibth.Notes = orderH.Notes;
 
                     // The header is submitted before any lines are built, in the transaction that
