@@ -548,10 +548,10 @@ namespace PribeNia
                                     else
                                     {
                                         // When the alias already exists, only its alternate cost
-                                        // and selling price are pushed, cast to double. This
+                                        // and selling price are pushed. This
                                         // update happens only on the new-item path; the else
                                         // branch below has no such step.
-                                        Sync.UpdateInvAliasCostSelling(BranchConnectionString, Aitem.Itemcode, Aitem.Alias, (double)Aitem.AltCost, (double)Aitem.AltSelling);
+                                        Sync.UpdateInvAliasCostSelling(BranchConnectionString, Aitem.Itemcode, Aitem.Alias, Aitem.AltCost, Aitem.AltSelling);
                                     }
                                 }
 

@@ -19,7 +19,7 @@ namespace PribeNia
         public string GRVNumber = string.Empty;
         List<MelvinixDataLib.Inventory> InventoryMaster = new List<MelvinixDataLib.Inventory>();
         int TotRecords = 0;
-        int a = 0;
+        int ItemsDone = 0;
         string BranchConnectionString = "";
         private string ServerConnString = string.Empty;
         #endregion Declarations
@@ -130,7 +130,7 @@ namespace PribeNia
                     TotRecords = InventoryMaster.Count;
                     pgbProgress.BeginInvoke(new MethodInvoker(() => { PBMaxValue(TotRecords); }));
                     lblMessage.BeginInvoke(new MethodInvoker(() => { Message("Synchronizing Inventory"); }));
-                    a = 0;
+                    ItemsDone = 0;
                     foreach (var item in InventoryMaster)
                     {
                         // The item code is copied into a local for each pass so that the queued
@@ -275,9 +275,7 @@ namespace PribeNia
                                     }
                                     else
                                     {
-                                        // AltCost and AltSelling are cast to double, so a null in
-                                        // either throws. The catch below then ends the whole run.
-                                        Sync.UpdateInvAliasCostSelling(BranchConnectionString, Aitem.Itemcode, Aitem.Alias, (double)Aitem.AltCost, (double)Aitem.AltSelling);
+                                        Sync.UpdateInvAliasCostSelling(BranchConnectionString, Aitem.Itemcode, Aitem.Alias, Aitem.AltCost, Aitem.AltSelling);
                                     }
                                 }
                                 lblMessage3.BeginInvoke(new MethodInvoker(() => { Message3("Loading Alias Colours for " + item.PartNumber); }));
@@ -344,7 +342,7 @@ namespace PribeNia
                                     }
                                     else
                                     {
-                                        Sync.UpdateInvAliasCostSelling(BranchConnectionString, Aitem.Itemcode, Aitem.Alias, (double)Aitem.AltCost, (double)Aitem.AltSelling);
+                                        Sync.UpdateInvAliasCostSelling(BranchConnectionString, Aitem.Itemcode, Aitem.Alias, Aitem.AltCost, Aitem.AltSelling);
                                     }
                                 }
                                 lblMessage3.BeginInvoke(new MethodInvoker(() => { Message3("Loading Alias Colours for " + item.PartNumber); }));
@@ -376,12 +374,12 @@ namespace PribeNia
 
                         // The count goes up only after an item and all its child rows are done, so
                         // an item that throws is not counted.
-                        a++;
-                        // The lambda reads the field a when the UI thread runs it, not when it is
+                        ItemsDone++;
+                        // The lambda reads the field ItemsDone when the UI thread runs it, not when it is
                         // queued, so the bar and counter can show a later count than the item just
                         // finished.
-                        pgbProgress.BeginInvoke(new MethodInvoker(() => { PBValue(a); }));
-                        lblCount.BeginInvoke(new MethodInvoker(() => { Counter(a.ToString() + " of " + TotRecords.ToString()); }));
+                        pgbProgress.BeginInvoke(new MethodInvoker(() => { PBValue(ItemsDone); }));
+                        lblCount.BeginInvoke(new MethodInvoker(() => { Counter(ItemsDone.ToString() + " of " + TotRecords.ToString()); }));
                     }
                 }
                 catch (Exception ex)
