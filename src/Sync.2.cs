@@ -481,24 +481,20 @@ namespace PribeNia
             }
         }
 
-        public static bool IsInventoryColourInDB(string ConnectionString, string Alias, string ColourCode)
+        public static bool IsInventoryColourInDB(string ConnectionString, string ItemCode, string ColourCode)
         {
             using (BranchTablesDataContext db = new BranchTablesDataContext(ConnectionString))
             {
-                // Itemcode is compared with the Alias argument, so colour rows are looked up by
-                // the alias value passed in.
-                InventoryColour item = db.InventoryColours.Where(WH => WH.Itemcode == Alias && WH.ColourCode == ColourCode).FirstOrDefault();
+                InventoryColour item = db.InventoryColours.Where(WH => WH.Itemcode == ItemCode && WH.ColourCode == ColourCode).FirstOrDefault();
                 return item != null;
             }
         }
 
-        public static bool IsInventorySizeInDB(string ConnectionString, string Alias, string SizeCode)
+        public static bool IsInventorySizeInDB(string ConnectionString, string ItemCode, string SizeCode)
         {
             using (BranchTablesDataContext db = new BranchTablesDataContext(ConnectionString))
             {
-                // This uses the same keying as colours: Itemcode is matched against the Alias
-                // argument.
-                InventorySize item = db.InventorySizes.Where(WH => WH.Itemcode == Alias && WH.Size == SizeCode).FirstOrDefault();
+                InventorySize item = db.InventorySizes.Where(WH => WH.Itemcode == ItemCode && WH.Size == SizeCode).FirstOrDefault();
                 return item != null;
             }
         }

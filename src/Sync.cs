@@ -401,15 +401,14 @@ namespace PribeNia
         }
 
         /// <summary>
-        /// The parameter named Alias is compared with the Itemcode column, so the caller must pass
-        /// the value stored there.
+        /// True when a colour row with this item code and colour code exists.
         /// </summary>
-        public static bool IsInventoryColourInDB(string ConnectionString, string Alias, string ColourCode)
+        public static bool IsInventoryColourInDB(string ConnectionString, string ItemCode, string ColourCode)
         {
             using (BranchTablesDataContext hoControl = new BranchTablesDataContext(ConnectionString))
             {
                 InventoryColour wsCheck = (from WH in hoControl.InventoryColours
-                                      where WH.Itemcode == Alias && WH.ColourCode == ColourCode
+                                      where WH.Itemcode == ItemCode && WH.ColourCode == ColourCode
                                       select WH).FirstOrDefault();
 
                 if (wsCheck == null)
@@ -425,15 +424,14 @@ namespace PribeNia
         }
 
         /// <summary>
-        /// As with the colour check, Alias is matched against Itemcode. SizeCode is matched against
-        /// the Size column.
+        /// As with the colour check, by item code; SizeCode is matched against the Size column.
         /// </summary>
-        public static bool IsInventorySizeInDB(string ConnectionString, string Alias, string SizeCode)
+        public static bool IsInventorySizeInDB(string ConnectionString, string ItemCode, string SizeCode)
         {
             using (BranchTablesDataContext hoControl = new BranchTablesDataContext(ConnectionString))
             {
                 InventorySize wsCheck = (from WH in hoControl.InventorySizes
-                                      where WH.Itemcode == Alias && WH.Size == SizeCode
+                                      where WH.Itemcode == ItemCode && WH.Size == SizeCode
                                       select WH).FirstOrDefault();
 
                 if (wsCheck == null)
