@@ -139,10 +139,10 @@ namespace PribeNia
             // Rows are merged across branches when ItemCode, Alias, Colour and Size all match. For
             // example, rows for the same item, alias, colour and size with OH 3 at one branch and
             // OH 5 at another become one "ALL" row with OH 8. Sold is added up the same way.
-            var dupeQuote = from p in orderList
+            var results = from p in orderList
                             group p by new { p.ItemCode, p.Alias, p.Colour, p.Size } into d
                             select d;
-            foreach (var item in dupeQuote)
+            foreach (var item in results)
             {
                 var x = orderList.Where(o => o.Alias == item.Key.Alias
                     && o.ItemCode == item.Key.ItemCode

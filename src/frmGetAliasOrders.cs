@@ -184,26 +184,26 @@ namespace PribeNia
                 // supplies every field that is not summed.
                 var list = orderList.Where(x => x.Alias == i.Key.Alias &&
                     x.ItemCode == i.Key.ItemCode && x.Colour == i.Key.Colour && x.Size == i.Key.Size).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = i.Key.ItemCode;
-                x1.Description = list[0].Description;
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = i.Key.ItemCode;
+                row.Description = list[0].Description;
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
                 // Merged rows get BranchID 0 and BranchName "ALL" because they no longer belong to
                 // a single branch.
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = list[0].Alias;
-                x1.Colour = list[0].Colour;
-                x1.Size = list[0].Size;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = list[0].Alias;
+                row.Colour = list[0].Colour;
+                row.Size = list[0].Size;
                 // Example: branch A has OH 3, Sold 5 and branch B has OH 2, Sold 1 for the same
                 // key, giving one ALL row with OH 5 and Sold 6.
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                CombinedorderList.Add(x1);
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                CombinedorderList.Add(row);
             }
 
             bsOrderList.DataSource = CombinedorderList;
@@ -236,22 +236,22 @@ namespace PribeNia
                 var list = CombinedorderList.Where(x =>
                     x.ItemCode == i.Key.ItemCode && x.Colour == i.Key.Colour && x.Size == i.Key.Size
                     ).OrderBy(x => x.Colour).OrderBy(x => x.Size).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = i.Key.ItemCode;
-                x1.Description = list[0].Description;
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = list[0].Colour;
-                x1.Size = list[0].Size;
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = i.Key.ItemCode;
+                row.Description = list[0].Description;
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = list[0].Colour;
+                row.Size = list[0].Size;
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             // True makes Print show the item-code group bands rather than the description bands.
             GroupedByItem = true;
@@ -271,22 +271,22 @@ namespace PribeNia
                 var list = CombinedorderList.Where(x =>
                     x.ItemCode == i.Key.ItemCode && x.Size == i.Key.Size
                     ).OrderBy(x => x.Size).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = i.Key.ItemCode;
-                x1.Description = list[0].Description;
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = "NA";
-                x1.Size = list[0].Size;
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = i.Key.ItemCode;
+                row.Description = list[0].Description;
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = "NA";
+                row.Size = list[0].Size;
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             GroupedByItem = true;
         }
@@ -306,22 +306,22 @@ namespace PribeNia
                 var list = CombinedorderList.Where(x =>
                     x.ItemCode == i.Key.ItemCode && x.Colour == i.Key.Colour
                     ).OrderBy(x => x.Colour).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = i.Key.ItemCode;
-                x1.Description = list[0].Description;
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = list[0].Colour;
-                x1.Size = "NA";
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = i.Key.ItemCode;
+                row.Description = list[0].Description;
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = list[0].Colour;
+                row.Size = "NA";
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             GroupedByItem = true;
         }
@@ -343,22 +343,22 @@ namespace PribeNia
                 var list = CombinedorderList.Where(x =>
                     x.Description == i.Key.Description && x.Colour == i.Key.Colour && x.Size == i.Key.Size
                     ).OrderBy(x => x.Colour).OrderBy(x => x.Size).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = "NA";
-                x1.Description = i.Key.Description;
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = list[0].Colour;
-                x1.Size = list[0].Size;
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = "NA";
+                row.Description = i.Key.Description;
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = list[0].Colour;
+                row.Size = list[0].Size;
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             // False switches the printed report to the description group bands.
             GroupedByItem = false;
@@ -377,22 +377,22 @@ namespace PribeNia
                 var list = CombinedorderList.Where(x =>
                     x.Description == i.Key.Description && x.Size == i.Key.Size
                     ).OrderBy(x => x.Size).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = "NA";
-                x1.Description = i.Key.Description;
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = "NA";
-                x1.Size = list[0].Size;
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = "NA";
+                row.Description = i.Key.Description;
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = "NA";
+                row.Size = list[0].Size;
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             GroupedByItem = false;
         }
@@ -411,22 +411,22 @@ namespace PribeNia
                 var list = CombinedorderList.Where(x =>
                     x.Description == i.Key.Description && x.Colour == i.Key.Colour
                     ).OrderBy(x => x.Colour).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = "NA";
-                x1.Description = i.Key.Description;
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = list[0].Colour;
-                x1.Size = "NA";
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = "NA";
+                row.Description = i.Key.Description;
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = list[0].Colour;
+                row.Size = "NA";
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             GroupedByItem = false;
         }
@@ -444,22 +444,22 @@ namespace PribeNia
             foreach (var i in results)
             {
                 var list = CombinedorderList.Where(x => x.Size == i.Key.Size).OrderBy(x => x.Size).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = "NA";
-                x1.Description = "NA";
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = "NA";
-                x1.Size = list[0].Size;
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = "NA";
+                row.Description = "NA";
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = "NA";
+                row.Size = list[0].Size;
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             GroupedByItem = false;
         }
@@ -476,22 +476,22 @@ namespace PribeNia
             foreach (var i in results)
             {
                 var list = CombinedorderList.Where(x => x.Colour == i.Key.Colour).OrderBy(x => x.Colour).ToList();
-                clsBranchSales.OrderList x1 = new clsBranchSales.OrderList();
-                x1.ItemCode = "NA";
-                x1.Description = "NA";
-                x1.IsAlias = list[0].IsAlias;
-                x1.Supplier = list[0].Supplier;
-                x1.BranchID = 0;
-                x1.BranchName = "ALL";
-                x1.InvGroup = list[0].InvGroup;
-                x1.InvType = list[0].InvType;
-                x1.InvBrand = list[0].InvBrand;
-                x1.Alias = "NA";
-                x1.Colour = list[0].Colour;
-                x1.Size = "NA";
-                x1.OH = list.Sum(x => x.OH);
-                x1.Sold = list.Sum(x => x.Sold);
-                SummarySizeList.Add(x1);
+                clsBranchSales.OrderList row = new clsBranchSales.OrderList();
+                row.ItemCode = "NA";
+                row.Description = "NA";
+                row.IsAlias = list[0].IsAlias;
+                row.Supplier = list[0].Supplier;
+                row.BranchID = 0;
+                row.BranchName = "ALL";
+                row.InvGroup = list[0].InvGroup;
+                row.InvType = list[0].InvType;
+                row.InvBrand = list[0].InvBrand;
+                row.Alias = "NA";
+                row.Colour = list[0].Colour;
+                row.Size = "NA";
+                row.OH = list.Sum(x => x.OH);
+                row.Sold = list.Sum(x => x.Sold);
+                SummarySizeList.Add(row);
             }
             GroupedByItem = false;
         }
@@ -532,8 +532,8 @@ namespace PribeNia
             report.GroupHeaderDescr.Visible = !GroupedByItem;
             report.GroupFooterDescr.Visible = !GroupedByItem;
 
-            // Passing false to ReportPrintTool leaves the report open to the caller; the preview
-            // is shown without staying on top.
+            // Passing false to ReportPrintTool builds the document without a separate task; the
+            // preview is shown without staying on top.
             ReportPrintTool printTool = new ReportPrintTool(report, false);
             printTool.PreviewForm.TopMost = false;
             printTool.ShowPreview();
