@@ -1,7 +1,7 @@
 /*
  * STAND-IN for MelvinixDataLib.BranchSecret, which un-hides stored branch connection strings. This
  * stand-in does no decoding: Reveal returns the string it is given unchanged, so branch rows hold
- * plain connection strings (shared/DESIGN.md section 4).
+ * plain connection strings.
  */
 namespace MelvinixDataLib
 {

@@ -1,4 +1,4 @@
-// Tests of issue 14: the alias order screen (frmGetAliasOrders) started as src/Program.cs does, on
+// Tests of the alias order screen (frmGetAliasOrders) started as src/Program.cs does, on
 // a group database made here (two branches allowing suggested orders and one that does not, an
 // alias item in two colours and two sizes at both, a plain item, sales and credits this month) and
 // this branch's codes for the filter control; results read from its grid and its print preview.

@@ -1,4 +1,4 @@
-// Tests of clsBranches (issue 6): the sync server's connection string chosen from the two configured
+// Tests of clsBranches: the sync server's connection string chosen from the two configured
 // group strings, branch look-ups in the group database and each branch's working connection string.
 using System;
 using System.Configuration;

@@ -1,4 +1,4 @@
-// Tests of clsBranchCashUps.GetBranchCashUps (issue 15): the central cash-ups (this installation's
+// Tests of clsBranchCashUps.GetBranchCashUps: the central cash-ups (this installation's
 // Melvinix database) filled from a branch's takings in its own database, found through the group
 // database.
 using System;

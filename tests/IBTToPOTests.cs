@@ -1,4 +1,4 @@
-// Tests of the screen frmIBTToPO (issue 11): started as src/Program.cs does, it turns transfer IBT7
+// Tests of the screen frmIBTToPO: started as src/Program.cs does, it turns transfer IBT7
 // of this branch (Melvinix, code MEL) into a purchase order on the receiving branch (BranchR, code
 // REC) that the group database (TelvoZo) names.
 using System;

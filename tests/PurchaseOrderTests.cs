@@ -1,4 +1,4 @@
-// Tests of clsPurchaseOrder (issue 10): a purchase order raised from a transfer on a receiving
+// Tests of clsPurchaseOrder: a purchase order raised from a transfer on a receiving
 // branch database of its own, and the order and goods-receipt look-ups.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
-// Tests of the screen frmSyncStockToMaster (issue 9): started as src/Program.cs does, it copies a
+// Tests of the screen frmSyncStockToMaster: started as src/Program.cs does, it copies a
 // GRV's items from this branch (Melvinix) to the master branch named in the group database.
-// The first test also drives one button and one message box through the DevExpress stand-in (issue 5).
+// The first test also drives one button and one message box through the DevExpress stand-in.
 using System;
 using System.Collections.Generic;
 using System.Linq;

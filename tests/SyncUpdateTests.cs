@@ -1,4 +1,4 @@
-// Tests of Sync's update methods (issue 8): each pushes master-data changes onto a branch database
+// Tests of Sync's update methods: each pushes master-data changes onto a branch database
 // through the SQL Server stand-in and changes only the rows it names.
 using System;
 using System.Data.SqlClient;
