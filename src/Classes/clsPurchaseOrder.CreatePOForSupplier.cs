@@ -9,8 +9,7 @@ using System.Windows.Forms;
 namespace PribeNia.Classes
 {
     /// <summary>
-    /// Builds supplier purchase orders from transfer lines and checks for existing orders or goods
-    /// receipts for a transfer.
+    /// Builds a supplier purchase order from transfer lines, for a supplier given by its number.
     /// </summary>
     public static partial class clsPurchaseOrder
     {
